@@ -1,0 +1,69 @@
+namespace GalneVan.Tools.SysButton
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// GroupBox that can draw a solid border of a chosen colour with its caption over the top edge.
+    /// </summary>
+    public class SysGroupBox : GroupBox
+    {
+        public Color borderColor;
+        public bool blShowBorder;
+
+        public SysGroupBox()
+        {
+        }
+
+        public Color GroupBoxBorderColor
+        {
+            get
+            {
+                return this.borderColor;
+            }
+            set
+            {
+                this.borderColor = value;
+            }
+        }
+
+        public bool ShowBorder
+        {
+            get
+            {
+                return this.blShowBorder;
+            }
+            set
+            {
+                this.blShowBorder = value;
+            }
+        }
+
+        /// <summary>
+        /// Nothing is painted when ShowBorder is false. The base OnPaint is never called in either
+        /// case, so the standard frame and caption are never drawn.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (this.blShowBorder)
+            {
+                Size size = TextRenderer.MeasureText(base.Text, base.Font);
+                Rectangle clipRectangle = e.ClipRectangle;
+                // Moves the top border line down by half the caption height so that it runs
+                // through the middle of the text. For example, a 14 px caption puts the line 7 px
+                // lower.
+                clipRectangle.Y += size.Height / 2;
+                clipRectangle.Height -= size.Height / 2;
+                ControlPaint.DrawBorder(e.Graphics, clipRectangle, this.borderColor, ButtonBorderStyle.Solid);
+                Rectangle rect = e.ClipRectangle;
+                // The caption sits 6 px in from the left edge, and is drawn over a back-colour
+                // fill that hides the border line behind the text.
+                rect.X += 6;
+                rect.Width = size.Width;
+                rect.Height = size.Height;
+                e.Graphics.FillRectangle(new SolidBrush(base.BackColor), rect);
+                e.Graphics.DrawString(base.Text, base.Font, new SolidBrush(base.ForeColor), rect);
+            }
+        }
+    }
+}

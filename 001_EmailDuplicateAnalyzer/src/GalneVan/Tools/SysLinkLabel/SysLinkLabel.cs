@@ -1,0 +1,8 @@
+namespace GalneVan.Tools.SysLinkLabel
+{
+    using System.Windows.Forms;
+
+    public class SysLinkLabel : LinkLabel
+    {
+    }
+}
