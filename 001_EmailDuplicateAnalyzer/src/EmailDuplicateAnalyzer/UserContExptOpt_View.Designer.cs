@@ -97,6 +97,7 @@ namespace EmailDuplicateAnalyzer
             this.sysButtonExport.TabIndex = 1;
             this.sysButtonExport.Text = "Export";
             this.sysButtonExport.UseVisualStyleBackColor = true;
+            this.sysButtonExport.Click += new System.EventHandler(this.sysButtonExport_Click);
             // 
             // sysButtonCancel
             // 
@@ -109,6 +110,7 @@ namespace EmailDuplicateAnalyzer
             this.sysButtonCancel.TabIndex = 0;
             this.sysButtonCancel.Text = "Cancel";
             this.sysButtonCancel.UseVisualStyleBackColor = true;
+            this.sysButtonCancel.Click += new System.EventHandler(this.sysButtonCancel_Click);
             // 
             // sysGroupBoxMain
             // 

@@ -6,21 +6,15 @@ using EmailDuplicateAnalyzer.Presenter;
 using EmailDuplicateAnalyzer.Model;
 using log4net;
 using GalneVan.Widgets.RenroRa;
-using GalneVan.Tools.SysInvokeWrapper;
-using GalneVan.Widgets.ProgressBar;
 using EmailDuplicateAnalyzer.Common;
-using GalneVan.GlobalMemory;
 using GalneVan.Tools.SysProgressBar;
-using GalneVan.Tools.SysMessageBox;
 using GalneVan.Tools.SysDataGridView;
 using GalneVan.Tools.SysLabel;
-using GalneVan.Tools.SysDateTimePicker;
 using GalneVan.Tools.SysMenuStrip;
 using GalneVan.Tools.SysPanel;
 using GalneVan.Tools.SysTableLayout;
 using GalneVan.Tools.SysButton;
 using GalneVan.Tools.SysRadioButton;
-using GalneVan.Tools.SysComboBox;
 using GalneVan.Tools.SysCheckBox;
 
 namespace EmailDuplicateAnalyzer
@@ -52,6 +46,30 @@ namespace EmailDuplicateAnalyzer
         /// Empty handlers still wired by the designer; removing one also needs its designer hookup
         /// removed or the build fails.
         /// </summary>
+        /// <summary>
+        /// Asks for the destination folder, then records the choice in ExportInfo: each file is
+        /// exported with its unique items, the first option also keeps the duplicate copies in a
+        /// separate _Duplicate file, and a consolidated file is made when several files were
+        /// selected.
+        /// </summary>
+        private void sysButtonExport_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialogExport.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            ExportInfo.StrDestPath = folderBrowserDialogExport.SelectedPath;
+            ExportInfo.IsMakeIndividual = true;
+            ExportInfo.IsMakeDuplicate = sysRadioButton7.Checked;
+            ExportInfo.IsMakeConsolidated = MessageClass.IsConsolidatedRequired;
+            this.ParentForm.DialogResult = DialogResult.OK;
+        }
+
+        private void sysButtonCancel_Click(object sender, EventArgs e)
+        {
+            this.ParentForm.DialogResult = DialogResult.Cancel;
+        }
+
         private void sysCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using EmailDuplicateAnalyzer.Common;
-using EmailDuplicateAnalyzer.Interface;
 using EmailDuplicateAnalyzer.Presenter;
 using log4net;
 using PrinoVex.Gadgets;
@@ -86,7 +85,7 @@ namespace EmailDuplicateAnalyzer
                 if (this.sysButtonProcExpt.Text == "Stop")
                 {
                     if (Util.ShowAlert("PrinoVex Email Duplicate Analyzer", "Are you sure, you want to stop the scan process?",
-                                Choice.YES_NO) == DialogResult.Yes)
+                                Choice.YesNo) == DialogResult.Yes)
                     {
                         this.objPresenter.onStop();
                     }
@@ -94,7 +93,7 @@ namespace EmailDuplicateAnalyzer
                 else if (this.sysButtonProcExpt.Text == "Close")
                 {
                     if (Util.ShowAlert("PrinoVex Email Duplicate Analyzer", "Are you sure, you want to close the application?",
-                                Choice.YES_NO) == DialogResult.No)
+                                Choice.YesNo) == DialogResult.No)
                     {
                         return;
                     }

@@ -10,7 +10,6 @@ using GalneVan.Tools.SysTableLayout;
 using GalneVan.Widgets.RenroRa;
 using GalneVan.Tools.SysButton;
 using GalneVan.Tools.SysCheckBox;
-using GalneVan.Tools.SysGroupBox;
 using EmailDuplicateAnalyzer.Common;
 using EmailDuplicateAnalyzer.Model;
 using EmailDuplicateAnalyzer.Presenter;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.IO;
-using Finisar.SQLite;
+using System.Data.SQLite;
 using EmailDuplicateAnalyzer;
 using EmailDuplicateAnalyzer.Common;
 using log4net;
@@ -50,7 +50,9 @@ namespace EmailDuplicateAnalyzer.DAL
                     Directory.CreateDirectory(MessageClass.DatabasePath);
                 }
                 // The database is always MailDetails.db inside MessageClass.DatabasePath, so every
-                // instance shares one file.
+                // instance shares one file. New=True asks for a new database, which System.Data.SQLite
+                // ignores, so a file left from an earlier run is removed first.
+                File.Delete(MessageClass.DatabasePath + "\\" + "MailDetails.db");
                 ConString = "Data Source=" + MessageClass.DatabasePath + "\\" + "MailDetails.db" + ";Version=3;New=True;Compress=True;";
                 objSQLiteCon = new SQLiteConnection(ConString);
             }

@@ -2899,7 +2899,7 @@ namespace EmailDuplicateAnalyzer.Model
                 }
                 if (retVal) // Check if the obj is prersent in the Database
                 {
-                    applicationItemId = objMail.m_objMail_ID.GetUniqueID(); // Get the ID for the item to add to the Database
+                    applicationItemId = objMail.m_objMailID.GetUniqueID(); // Get the ID for the item to add to the Database
 
                     // Duplicate mail is exported as EML. The file is built only if missing and is
                     // deleted at the end of this method.
@@ -3006,7 +3006,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
                     }
                     string receiver = getReceiver(objMail);
-                    applicationItemId = objMail.m_objMail_ID.GetUniqueID();
+                    applicationItemId = objMail.m_objMailID.GetUniqueID();
                     this.addItemToDatabase(applicationItemId, ItemType.Mail, _strDataBase);
                 }
                 // The consolidated table gets only mail that is neither a duplicate nor already

@@ -1,12 +1,5 @@
 using System.Windows.Forms;
 using EmailDuplicateAnalyzer.Model;
-using MailExaminer.LicManager;
-using SysMessaging;
-using MailExaminerCommon;
-using UIGadgets;
-using elsAction = MailExaminer.ELSAction;
-using elsReader = MailExaminer.ELSReader;
-using TextBox = UIGadgets.gxTextBox;
 using System.Drawing.Imaging;
 
 

@@ -82,7 +82,7 @@ namespace EmailDuplicateAnalyzer.Presenter
                     }
                     else
                     {
-                        Util.ShowAlert("PrinoVex", "PrinoVex Email Duplicate Analyzer", "This is demo version. Please purchase full version to use export feature.", Choice.OK, IconType.warning);
+                        Util.ShowAlert("PrinoVex", "PrinoVex Email Duplicate Analyzer", "This is demo version. Please purchase full version to use export feature.", Choice.OK, IconType.Warning);
                         m_bExport = false;
                         return;
                     }

@@ -74,11 +74,10 @@ namespace GalneVan.Widgets.RenroRa
             {
                 return this.blIsFilePathColumnVisible;
             }
-            // Only stores the value; unlike the other column flags it does not change the path
-            // column's visibility.
             set
             {
                 this.blIsFilePathColumnVisible = value;
+                this.ColumnHeader_FilePath.Visible = value;
             }
         }
 

@@ -1,0 +1,10 @@
+using System;
+
+namespace TORTEZA.SysMessagingItems
+{
+    [Serializable]
+    public class NoteItem : GenericMessageItem
+    {
+        public GenericItemID Note_ID;
+    }
+}
