@@ -11,7 +11,6 @@ namespace TORTEZA.SysMessagingItems
     {
         public enum enumFolderTypes
         {
-            eMailByFolder,
             eJournalByFolder
         }
     }

@@ -16,17 +16,13 @@ namespace EmailDuplicateAnalyzer.Tests
         [Fact]
         public void MainWindowStartsAsDemoVersionWithTheFileSelectionScreen()
         {
-            using (MainForm_View objForm = new MainForm_View())
-            {
-                objForm.Show();
-                Application.DoEvents();
+            MainForm_View objForm = App.Start();
 
-                Assert.EndsWith(" - (Demo Version)", objForm.Text);
-                Assert.True(MessageClass.IsDemoVersion);
-                Control objScreen = objForm.Controls.Find("UserControlSelFile_View", true).Single();
-                Assert.Equal("sysPanelContainer", objScreen.Parent.Name);
-                Assert.True(Directory.Exists(MessageClass.TEMPSTORAGE));
-            }
+            Assert.EndsWith(" - (Demo Version)", objForm.Text);
+            Assert.True(MessageClass.IsDemoVersion);
+            Control objScreen = objForm.Controls.Find("UserControlSelFile_View", true).Single();
+            Assert.Equal("sysPanelContainer", objScreen.Parent.Name);
+            Assert.True(Directory.Exists(MessageClass.TEMPSTORAGE));
         }
 
         [Fact]

@@ -1595,11 +1595,11 @@ namespace EmailDuplicateAnalyzer.Model
         /// <returns></returns>
         private string getFilename(string p_file)
         {
-            // Splits only on '\\'. A path written with '/' comes back whole.
+            // Splits on '\\' and on '/', so a path of either form gives its last part.
             string filename = "";
             try
             {
-                string[] arrFilename = p_file.Split('\\');
+                string[] arrFilename = p_file.Split('\\', '/');
                 filename = arrFilename[arrFilename.Length - 1];
             }
             catch (Exception Ex)
