@@ -96,6 +96,7 @@ namespace EmailDuplicateAnalyzer.Tests
         public static MainForm_View Start()
         {
             typeof(ViewManager).GetField("viewCollection", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Dictionary<string, UserControl>());
+            typeof(ViewManager).GetField("dtoObj", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new ViewDTO());
             MessageClass.IsAnalyseAndExptSelected = false;
             ExportInfo.IsMakeConsolidated = ExportInfo.IsMakeIndividual = ExportInfo.IsMakeDuplicate = false;
             ExportInfo.ExportReportFileName = "ExportReport";
@@ -122,7 +123,7 @@ namespace EmailDuplicateAnalyzer.Tests
 
         public static object Call(object p_objTarget, string p_strMethod, params object[] p_arrArgs)
         {
-            return p_objTarget.GetType().GetMethod(p_strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_objTarget, p_arrArgs);
+            return p_objTarget.GetType().GetMethod(p_strMethod, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_objTarget, p_arrArgs);
         }
 
         public static string[] Column(DataGridView p_objGrid, int p_iColumn)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -15,9 +16,15 @@ namespace EmailDuplicateAnalyzer.Tests
         private readonly DialogResult m_answer;
         public readonly List<string> Seen = new List<string>();
 
-        public ModalAnswer(DialogResult p_answer)
+        private readonly Func<Form, bool> m_handler;
+
+        /// <summary>
+        /// p_handler, when given, sees each dialog first and returns true when it dealt with it.
+        /// </summary>
+        public ModalAnswer(DialogResult p_answer, Func<Form, bool> p_handler = null)
         {
             m_answer = p_answer;
+            m_handler = p_handler;
             m_timer.Interval = 200;
             m_timer.Tick += delegate { AnswerOpenDialog(); };
             m_timer.Start();
@@ -25,10 +32,14 @@ namespace EmailDuplicateAnalyzer.Tests
 
         private void AnswerOpenDialog()
         {
-            foreach (Form objForm in Application.OpenForms)
+            foreach (Form objForm in Application.OpenForms.Cast<Form>().Reverse())
             {
                 if (objForm.Modal && objForm.Visible)
                 {
+                    if (m_handler != null && m_handler(objForm))
+                    {
+                        return;
+                    }
                     FieldInfo objText = objForm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Seen.Add(objForm.Text + ": " + (objText == null ? "" : objText.GetValue(objForm)));
                     objForm.DialogResult = m_answer;

@@ -525,8 +525,8 @@ namespace EmailDuplicateAnalyzer
                         if (f_bExport)
                         {
                         // The report path is built from the export destination and the report name
-                        // with ".csv." appended, and it is only displayed here.
-                        Util.ShowAlert("PrinoVex", "PrinoVex Email Duplicate Analyzer", "File(s) exported successfully. You can view export report at location :\n"+ Path.Combine(ExportInfo.StrDestPath, ExportInfo.ExportReportFileName + ".csv."),
+                        // with ".csv" appended, and it is only displayed here.
+                        Util.ShowAlert("PrinoVex", "PrinoVex Email Duplicate Analyzer", "File(s) exported successfully. You can view export report at location :\n"+ Path.Combine(ExportInfo.StrDestPath, ExportInfo.ExportReportFileName + ".csv"),
                                Choice.OK, IconType.INFORMATION);
                         }
                         else

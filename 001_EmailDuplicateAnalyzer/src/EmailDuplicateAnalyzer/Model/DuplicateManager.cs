@@ -474,7 +474,7 @@ namespace EmailDuplicateAnalyzer.Model
                                 // Each source file gets its own output folder under StrDestPath. A
                                 // "(n)" suffix is added if the name is already taken.
                                 valDirPath = CreateDirecorty(file);
-                                fileToWrite.Write(file + "," + valDirPath + "\\,");
+                                fileToWrite.Write(file + "," + valDirPath + Path.DirectorySeparatorChar + ",");
                                 if (valCreateWritrParaObject == null)
                                 {
                                     valCreateWritrParaObject = new CreateWriterParams();
@@ -652,7 +652,7 @@ namespace EmailDuplicateAnalyzer.Model
                 {
                     // The consolidated row always reports 0 duplicates, since only items not found
                     // elsewhere go into it.
-                    fileToWrite.WriteLine("ConsolidatedFile," + valDirAddedInDest + @"\," + this.m_consolidatedItemsExpted.ToString() + ",0");
+                    fileToWrite.WriteLine("ConsolidatedFile," + valDirAddedInDest + Path.DirectorySeparatorChar + "," + this.m_consolidatedItemsExpted.ToString() + ",0");
                     this.m_ConsolidatedWriter.Release();
                     this.m_ConsolidatedWriter = null;
                     GC.Collect();
@@ -812,7 +812,7 @@ namespace EmailDuplicateAnalyzer.Model
                                     m_readerObj.DeSerialize(file);
                                 }
                                 valdirPath = this.CreateDirecorty(filepath);
-                                fileToWrite.Write(filepath + "," + valdirPath + "\\,");
+                                fileToWrite.Write(filepath + "," + valdirPath + Path.DirectorySeparatorChar + ",");
                                 // The writer type is chosen from the full source path's extension.
                                 // The duplicate output below uses the same writer class and DLL.
                                 string valfiletype = this.getWriterFileType(filepath);
@@ -943,7 +943,7 @@ namespace EmailDuplicateAnalyzer.Model
                     if (this.ResetProgressbar != null)
                         this.ResetProgressbar();
                     DirPathToSave = this.CreateDirecorty("ConsolidateFile");
-                    fileToWrite.Write("Consolidated File," + DirPathToSave + @"\,");
+                    fileToWrite.Write("Consolidated File," + DirPathToSave + Path.DirectorySeparatorChar + ",");
                     this.exportConsolidatedFile(exportingFile, DirPathToSave);
                     fileToWrite.WriteLine(this.m_consolidatedItemsExpted.ToString() + ",0");
                 }

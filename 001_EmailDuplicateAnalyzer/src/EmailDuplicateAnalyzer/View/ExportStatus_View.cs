@@ -451,7 +451,7 @@ namespace EmailDuplicateAnalyzer.View
                     // The report path is built from the export destination and the report file
                     // name with a .csv extension.
                     PrinoVex.Gadgets.Util.ShowAlert("PrinoVex", "PrinoVex Email Duplicate Analyzer", "File(s) exported successfully. You can view export report at location :\n"
-                    + Path.Combine(ExportInfo.StrDestPath, ExportInfo.ExportReportFileName + ".csv."), PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
+                    + Path.Combine(ExportInfo.StrDestPath, ExportInfo.ExportReportFileName + ".csv"), PrinoVex.Gadgets.Choice.OK, PrinoVex.Gadgets.IconType.INFORMATION);
                 }
 
                 Application.DoEvents();
