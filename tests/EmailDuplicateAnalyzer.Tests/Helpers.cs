@@ -126,6 +126,11 @@ namespace EmailDuplicateAnalyzer.Tests
             return p_objTarget.GetType().GetMethod(p_strMethod, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p_objTarget, p_arrArgs);
         }
 
+        public static T Field<T>(object p_objTarget, string p_strField)
+        {
+            return (T)p_objTarget.GetType().GetField(p_strField, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(p_objTarget);
+        }
+
         public static string[] Column(DataGridView p_objGrid, int p_iColumn)
         {
             return p_objGrid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[p_iColumn].Value)).ToArray();

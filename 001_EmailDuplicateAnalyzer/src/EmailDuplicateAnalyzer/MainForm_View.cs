@@ -235,17 +235,33 @@ namespace EmailDuplicateAnalyzer
 
         private void toolStripLabel_PrinoVexGrp_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example/");
+            OpenAddress("http://www.vendor.example/");
         }
 
         private void toolStripLabel_KB_Click(object sender, EventArgs e)
         {
-            Process.Start("http://kb.vendor.example/");
+            OpenAddress("http://kb.vendor.example/");
         }
 
         private void toolStripLabel_Support_Click(object sender, EventArgs e)
         {
-            Process.Start("mailto:support@vendor.example");
+            OpenAddress("mailto:support@vendor.example");
+        }
+
+        /// <summary>
+        /// Opens a web or mail address with the system's opener. Mono never hands an address on
+        /// to xdg-open by itself, so outside Windows xdg-open is started with it.
+        /// </summary>
+        private static void OpenAddress(string p_strAddress)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", p_strAddress);
+            }
+            else
+            {
+                Process.Start(p_strAddress);
+            }
         }
 
         private void exitToolStripMenuExit_Click(object sender, EventArgs e)
@@ -357,6 +373,7 @@ namespace EmailDuplicateAnalyzer
         private GalneVan.Tools.SysPictureBox.SysPictureBox sysPictureBoxHeader;
         private GalneVan.Tools.SysTableLayout.SysTableLayoutPanel sysTableLayoutPanel_Btm;
         private GalneVan.Tools.SysPanel.SysPanel sysPanel_Activate;
+        private GalneVan.Tools.SysButton.SysButton sysButtonActivate;
         private ToolStrip toolStrp_Bottom;
         private ToolStripLabel toolStripLabelLogo;
         private ToolStripSeparator toolStripSeparator1;
@@ -399,6 +416,7 @@ namespace EmailDuplicateAnalyzer
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripLabel_Support = new System.Windows.Forms.ToolStripLabel();
             this.sysPanel_Activate = new GalneVan.Tools.SysPanel.SysPanel();
+            this.sysButtonActivate = new GalneVan.Tools.SysButton.SysButton();
             this.sysPanelHeader = new GalneVan.Tools.SysPanel.SysPanel();
             this.sysPictureBoxHeader = new GalneVan.Tools.SysPictureBox.SysPictureBox();
             this.sysTableLayoutPanelMain.SuspendLayout();
@@ -610,6 +628,7 @@ namespace EmailDuplicateAnalyzer
             // 
             // sysPanel_Activate
             // 
+            this.sysPanel_Activate.Controls.Add(this.sysButtonActivate);
             this.sysPanel_Activate.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sysPanel_Activate.DoubleBuffer = false;
             this.sysPanel_Activate.IsCurledEdge = false;
@@ -619,6 +638,18 @@ namespace EmailDuplicateAnalyzer
             this.sysPanel_Activate.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
             this.sysPanel_Activate.Size = new System.Drawing.Size(165, 37);
             this.sysPanel_Activate.TabIndex = 0;
+            // 
+            // sysButtonActivate
+            // 
+            this.sysButtonActivate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.sysButtonActivate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sysButtonActivate.Location = new System.Drawing.Point(6, 2);
+            this.sysButtonActivate.Name = "sysButtonActivate";
+            this.sysButtonActivate.Size = new System.Drawing.Size(152, 30);
+            this.sysButtonActivate.TabIndex = 0;
+            this.sysButtonActivate.Text = "Activate";
+            this.sysButtonActivate.UseVisualStyleBackColor = true;
+            this.sysButtonActivate.Click += new System.EventHandler(this.sysButtonActivate_Click);
             // 
             // sysPanelHeader
             // 
