@@ -127,12 +127,12 @@ namespace EmailDuplicateAnalyzer.Tests
         {
             DuplicateManager objManager = new DuplicateManager();
             object[] arrArgs = { "*.PST", null, null };
-            typeof(DuplicateManager).GetMethod("GetClassNameFromReaderXMLFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objManager, arrArgs);
+            App.Call(objManager, "GetClassNameFromReaderXMLFile", arrArgs);
             Assert.Equal("PSTReader.PSTZipReader", arrArgs[1]);
             Assert.Equal("PSTReader.dll", arrArgs[2]);
 
             arrArgs = new object[] { "*.ost", null, null };
-            typeof(DuplicateManager).GetMethod("GetClassNameFromReaderXMLFile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(objManager, arrArgs);
+            App.Call(objManager, "GetClassNameFromReaderXMLFile", arrArgs);
             Assert.Equal("", arrArgs[1]);
         }
     }
