@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -25,10 +26,17 @@ namespace PrinoVex.Gadgets
                 {
                     continue;
                 }
-                if (objProcess.ProcessName == objCurrent.ProcessName
-                    || (objProcess.ProcessName.StartsWith("mono") && GetCommandLine(objProcess).Contains(strProgram)))
+                try
                 {
-                    return true;
+                    if (objProcess.ProcessName == objCurrent.ProcessName
+                        || (objProcess.ProcessName.StartsWith("mono") && GetCommandLine(objProcess).Contains(strProgram)))
+                    {
+                        return true;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // The process ended while it was looked at: it is not this program.
                 }
             }
             return false;
