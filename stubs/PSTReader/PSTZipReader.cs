@@ -180,7 +180,7 @@ namespace PSTReader
             MailboxAddress objFrom = objMessage.From.Mailboxes.FirstOrDefault();
             objMail.SenderEmailAddress = objFrom == null ? null : objFrom.Address;
             objMail.Subject = objMessage.Subject;
-            objMail.ReceivedDateTime = objMessage.Date.DateTime;
+            objMail.ReceivedDateTime = objMessage.Date.UtcDateTime;
             objMail.Body = objMessage.TextBody;
             objMail.HTMLBody = objMessage.HtmlBody;
             objMail.To = objMessage.To.ToString();

@@ -108,6 +108,12 @@ namespace EmailDuplicateAnalyzer.Tests
                 p_arrFiles[1] + "," + Path.Combine(p_strDest, "b") + Path.DirectorySeparatorChar + ",2,1",
                 p_strConsolidatedRow + Path.Combine(p_strDest, "ConsolidateFile") + Path.DirectorySeparatorChar + ",4,0"
             }, File.ReadAllLines(Path.Combine(p_strDest, "ExportReport.csv")));
+            // Every exported mail keeps the given mail's Date as an instant, in any time zone.
+            string[] arrGiven = p_arrFiles.SelectMany(Pst.Dates).ToArray();
+            foreach (string strExported in Directory.GetFiles(p_strDest, "*.pst", SearchOption.AllDirectories))
+            {
+                Assert.Subset(new HashSet<string>(arrGiven), new HashSet<string>(Pst.Dates(strExported)));
+            }
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace EmailDuplicateAnalyzer.Tests
     internal static class Pst
     {
         public static readonly string M1 = Eml("alice@example.org", "Quarterly report", "Mon, 02 Mar 2026 10:15:30 +0000", "Numbers attached.", "q1.xlsx");
-        public static readonly string M2 = Eml("bob@example.org", "Lunch", "Tue, 03 Mar 2026 12:01:05 +0000", "Pizza on Friday?", null);
+        public static readonly string M2 = Eml("bob@example.org", "Lunch", "Tue, 03 Mar 2026 12:01:05 -0700", "Pizza on Friday?", null);
         public static readonly string M3 = Eml("carol@example.org", "Re: Budget", "Wed, 04 Mar 2026 09:30:10 +0000", "Agreed.", null);
         public static readonly string M4 = Eml("dave@example.org", "Holiday plan", "Thu, 05 Mar 2026 16:45:12 +0000", "Away in May.", "plan.txt");
 
@@ -68,13 +68,26 @@ namespace EmailDuplicateAnalyzer.Tests
         /// </summary>
         public static string[] Contents(string p_strPath)
         {
+            return Messages(p_strPath, (strFolder, objMessage) => strFolder + ": " + objMessage.Subject);
+        }
+
+        /// <summary>
+        /// Subject and Date, as an instant in UTC, of each message of a stand-in .pst, sorted.
+        /// </summary>
+        public static string[] Dates(string p_strPath)
+        {
+            return Messages(p_strPath, (strFolder, objMessage) => objMessage.Subject + " " + objMessage.Date.UtcDateTime.ToString("u"));
+        }
+
+        private static string[] Messages(string p_strPath, Func<string, MimeKit.MimeMessage, string> p_describe)
+        {
             using (ZipArchive objZip = ZipFile.OpenRead(p_strPath))
             {
                 return objZip.Entries.Where(e => e.FullName.EndsWith(".eml")).Select(e =>
                 {
                     using (Stream objStream = e.Open())
                     {
-                        return e.FullName.Substring(0, e.FullName.LastIndexOf('/')) + ": " + MimeKit.MimeMessage.Load(objStream).Subject;
+                        return p_describe(e.FullName.Substring(0, e.FullName.LastIndexOf('/')), MimeKit.MimeMessage.Load(objStream));
                     }
                 }).OrderBy(s => s).ToArray();
             }

@@ -13,8 +13,12 @@ namespace EmailDuplicateAnalyzer
 
         public ExportOption()
         {
+            // Scaled with the view, as the designer-made forms are, so that its footer stays inside.
+            this.SuspendLayout();
             UserContExptOpt_View objView = new UserContExptOpt_View(null, null);
             objView.Dock = DockStyle.Fill;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(objView);
             this.ClientSize = new Size(732, 300);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -23,6 +27,7 @@ namespace EmailDuplicateAnalyzer
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "PrinoVex Email Duplicate Analyzer";
+            this.ResumeLayout(false);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

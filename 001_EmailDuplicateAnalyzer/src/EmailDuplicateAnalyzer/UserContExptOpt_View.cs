@@ -43,10 +43,6 @@ namespace EmailDuplicateAnalyzer
         }
 
         /// <summary>
-        /// Empty handlers still wired by the designer; removing one also needs its designer hookup
-        /// removed or the build fails.
-        /// </summary>
-        /// <summary>
         /// Asks for the destination folder, then records the choice in ExportInfo: each file is
         /// exported with its unique items, the first option also keeps the duplicate copies in a
         /// separate _Duplicate file, and a consolidated file is made when several files were
@@ -70,6 +66,10 @@ namespace EmailDuplicateAnalyzer
             this.ParentForm.DialogResult = DialogResult.Cancel;
         }
 
+        /// <summary>
+        /// Empty handlers still wired by the designer; removing one also needs its designer hookup
+        /// removed or the build fails.
+        /// </summary>
         private void sysCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
 
