@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.Globalization;
 using Logger;
 using TORTEZA.SysMessagingItems;
 using Redemption;
@@ -15,9 +16,8 @@ namespace PSTWriter
     {
         /// <summary>
         /// Saves one recovered distribution list into the folder at p_strFolderPath: creates the
-        /// item, copies header fields, members and attachments, then saves it. Returns false only
-        /// when the item is null; every other path returns true, even when an exception was caught
-        /// and logged.
+        /// item, copies header fields, members and attachments, then saves it. Returns false when
+        /// the item is null or an exception kept it from being saved.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SaveDistListToPST(GenericMessageItem p_DistListItem,string p_strFolderPath)
@@ -46,15 +46,19 @@ namespace PSTWriter
 				if(objDistListItem.AlternateRecipientAllowed)
 				    objRDODistListItem.AlternateRecipientAllowed = objDistListItem.AlternateRecipientAllowed ;
 				
-				// Non-embedded attachments are added here and again in the Save Attachments loop
-				// below, and embedded ones are mapped in both loops, so a list with attachments
-				// can end up with each of them twice.
+				// Only contact photos are added here, with their photo properties. The Save
+				// Attachments loop below adds or maps every other attachment, and writes a contact
+				// photo's file without attaching it again.
 				if (objDistListItem.Attachments != null && objDistListItem.Attachments.Count > 0)
                 {
                     foreach (Attachment Attachment in objDistListItem.Attachments)
                     {
                         try
                         {
+                            if (Attachment == null || !Attachment.AttachmentContactPhoto)
+                            {
+                                continue;
+                            }
                             if (Attachment != null && !Attachment.IsEmbeded)
                             {
                                 RDOAttachment oRedAttach = objRDODistListItem.Attachments.Add(Attachment.AsArray, Attachment.Type, Attachment.Position, Attachment.DisplayName);
@@ -137,9 +141,10 @@ namespace PSTWriter
 				   objRDODistListItem.ConversationTopic= objDistListItem.ConversationTopic ;
 				
 				// The 4500-01-01 date is treated as "no date", so the property is left at its
-				// default rather than set to it. The same check guards the other date fields
+				// default rather than set to it. It is read in the invariant culture, as any
+				// other would misread it or fail. The same check guards the other date fields
 				// below.
-				if(objDistListItem.DeferredDeliveryTime!= DateTime.Parse("1/1/4500 12:00:00 AM"))
+				if(objDistListItem.DeferredDeliveryTime!= DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture))
 				     objRDODistListItem.DeferredDeliveryTime= objDistListItem.DeferredDeliveryTime ;
 				
 				if(objDistListItem.DeleteAfterSubmit)
@@ -153,12 +158,12 @@ namespace PSTWriter
 				
 				// For ExpiryTime and FlagDueBy, DateTime.MinValue is also skipped, so an
 				// uninitialised source date is never written.
-				if(objDistListItem.ExpiryTime != DateTime.Parse("1/1/4500 12:00:00 AM")
-					&& objDistListItem.ExpiryTime != DateTime.Parse("1/1/0001 12:00:00 AM")  )
+				if(objDistListItem.ExpiryTime != DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture)
+					&& objDistListItem.ExpiryTime != DateTime.Parse("1/1/0001 12:00:00 AM", CultureInfo.InvariantCulture)  )
 				    objRDODistListItem.ExpiryTime = objDistListItem.ExpiryTime ;
 				
-				if(objDistListItem.FlagDueBy != DateTime.Parse("1/1/4500 12:00:00 AM")
-					&& objDistListItem.FlagDueBy != DateTime.Parse("1/1/0001 12:00:00 AM")  )
+				if(objDistListItem.FlagDueBy != DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture)
+					&& objDistListItem.FlagDueBy != DateTime.Parse("1/1/0001 12:00:00 AM", CultureInfo.InvariantCulture)  )
 				    objRDODistListItem.FlagDueBy = objDistListItem.FlagDueBy ;
 				
 				if(objDistListItem.FlagIcon>0 &&  objDistListItem.FlagIcon<=6)
@@ -217,7 +222,7 @@ namespace PSTWriter
 				if(!String.IsNullOrEmpty(objDistListItem.ReceivedOnBehalfOfName))
 				   objRDODistListItem.ReceivedOnBehalfOfName= objDistListItem.ReceivedOnBehalfOfName ;
 				
-				if(objDistListItem.ReceivedTime!=DateTime.Parse("1/1/4500 12:00:00 AM"))
+				if(objDistListItem.ReceivedTime!=DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture))
 				    objRDODistListItem.ReceivedTime= objDistListItem.ReceivedTime  ;
 				
 				if(objDistListItem.RecipientReassignmentProhibited)
@@ -239,7 +244,7 @@ namespace PSTWriter
 				if(!String.IsNullOrEmpty(objDistListItem.ReminderSoundFile))
 				   objRDODistListItem.ReminderSoundFile= objDistListItem.ReminderSoundFile ;
 				
-				if(objDistListItem.ReminderTime !=DateTime.Parse("1/1/4500 12:00:00 AM")  )
+				if(objDistListItem.ReminderTime !=DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture)  )
 				     objRDODistListItem.ReminderTime = objDistListItem.ReminderTime ;
 				
 				if(!String.IsNullOrEmpty(objDistListItem.RTFBody))
@@ -265,7 +270,7 @@ namespace PSTWriter
 				// unsent draft.
 				objRDODistListItem.Sent= true ;
 				
-				if(objDistListItem.SentOn!=DateTime.Parse("1/1/4500 12:00:00 AM")  )
+				if(objDistListItem.SentOn!=DateTime.Parse("1/1/4500 12:00:00 AM", CultureInfo.InvariantCulture)  )
 				     objRDODistListItem.SentOn = objDistListItem.SentOn ;
 				
 				if(!String.IsNullOrEmpty(objDistListItem.SentOnBehalfOfEmailAddress))
@@ -395,9 +400,9 @@ namespace PSTWriter
                                         }
 
                                         Byte[] bytes = Attachment.AsArray;
-                                        // A failed write is logged and not rethrown. The attach
-                                        // call below still runs with the path and only fails, and
-                                        // is logged, if the file does not exist.
+                                        // A failed write is logged and rethrown, so this
+                                        // attachment is skipped rather than attached from a file
+                                        // an earlier item left under the same name.
                                         try
                                         {
                                             File.WriteAllBytes(strFilePath, bytes);
@@ -405,6 +410,7 @@ namespace PSTWriter
                                         catch (Exception ex)
                                         {
                                             m_objLogFile.LogError(CLASS_NAME, strMethodName, "Exception in write bytes", ex);
+                                            throw;
                                         }
 										// Contact-photo attachments are written to disk but not
 										// attached again in this loop.
@@ -452,9 +458,9 @@ namespace PSTWriter
 			{
 				m_objLogFile.LogInformation(ex.Message);
 				m_objLogFile.LogInformation(ex.StackTrace);
+				// The item was not saved.
+				return false;
 			}
-              // Reached after the outer catch as well, so true does not mean the item was saved; a
-              // failure before line 393 leaves the new item unsaved.
               return true;
         }
     }

@@ -140,6 +140,35 @@ namespace EmailDuplicateAnalyzer.Tests
         }
 
         [Fact]
+        public void DistributionListIsSavedWithEachAttachmentOnce()
+        {
+            string strPst = Path.Combine(App.NewFolder("distlist"), "lists.pst");
+            TORTEZA.Writer.SysWriterCommon.CreateWriterParams objParams = new TORTEZA.Writer.SysWriterCommon.CreateWriterParams();
+            objParams.p_strPath = strPst;
+            TORTEZA.Writer.IWriter objWriter = (TORTEZA.Writer.IWriter)new TORTEZA.WriterManager.WriterManager().GetWriter(ConsolidatedFile.writerDllpath, ConsolidatedFile.WriterfactClassName, new object[] { objParams });
+            TORTEZA.SysMessagingItems.DistListItem objList = new TORTEZA.SysMessagingItems.DistListItem();
+            objList.DLName = "Team";
+            TORTEZA.SysMessagingItems.Attachment objAttachment = new TORTEZA.SysMessagingItems.Attachment();
+            objAttachment.FileName = "rota.txt";
+            objAttachment.AsArray = System.Text.Encoding.ASCII.GetBytes("Mon: alice");
+            objList.Attachments.Add(objAttachment);
+            TORTEZA.Writer.CreateParams objCreate = new TORTEZA.Writer.CreateParams();
+            objCreate.objGenericMsgItem = objList;
+            objCreate.DestinationFolderPath = "Contacts";
+
+            Assert.True(objWriter.AddItem(null, objCreate));
+            objWriter.Release();
+
+            using (System.IO.Compression.ZipArchive objZip = System.IO.Compression.ZipFile.OpenRead(strPst))
+            using (Stream objStream = objZip.Entries.Single(e => e.FullName.EndsWith(".eml")).Open())
+            {
+                MimeKit.MimeMessage objSaved = MimeKit.MimeMessage.Load(objStream);
+                Assert.Equal("Team", objSaved.Subject);
+                Assert.Equal(new[] { "rota.txt" }, objSaved.Attachments.Select(a => a.ContentDisposition.FileName));
+            }
+        }
+
+        [Fact]
         public void FolderPathLosesTheReaderFileAndStoreSegmentsOnlyForTheRedemptionWriter()
         {
             MethodInfo objMethod = typeof(DuplicateManager).GetMethod("getValidFolderPath", BindingFlags.NonPublic | BindingFlags.Static);
