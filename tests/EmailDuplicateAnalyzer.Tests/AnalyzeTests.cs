@@ -32,6 +32,44 @@ namespace EmailDuplicateAnalyzer.Tests
         }
 
         [Fact]
+        public void AnalyzeAfterAnExportStartExportsNothing()
+        {
+            string[] arrFiles = Pst.Samples(App.NewFolder("analyze-again"));
+            string strDest = App.NewFolder("analyze-again-out");
+            using (ModalAnswer objAnswer = new ModalAnswer(DialogResult.OK))
+            {
+                MainForm_View objForm = App.Start();
+                App.AddFiles(objForm, arrFiles);
+                // What a start with Analyze And Export leaves behind on the presenter.
+                UserControlSelFile_View objView = App.Find<UserControlSelFile_View>(objForm, "UserControlSelFile_View");
+                object objPresenter = App.Field<object>(objView, "objPresenter");
+                objPresenter.GetType().GetField("m_bExport", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(objPresenter, true);
+                ExportInfo.StrDestPath = strDest;
+                ExportInfo.IsMakeIndividual = true;
+                App.Find<Button>(objForm, "sysButtonAnalysis").PerformClick();
+
+                Assert.True(StartTests.WaitFor(() => objAnswer.Seen.Count > 0, 60));
+                Assert.Contains("File(s) scanned successfully.", objAnswer.Seen.Single());
+                Assert.Empty(System.IO.Directory.GetFileSystemEntries(strDest));
+            }
+        }
+
+        [Fact]
+        public void DroppedFolderAddsThePstFilesInIt()
+        {
+            string strFolder = App.NewFolder("dropped");
+            Pst.Samples(strFolder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(strFolder, "notes.txt"), "not a mailbox");
+            MainForm_View objForm = App.Start();
+            GalneVan.Widgets.RenroRa.RenroRa objList = App.Find<GalneVan.Widgets.RenroRa.RenroRa>(objForm, "renroRaSelectFile");
+            DataObject objData = new DataObject(DataFormats.FileDrop, new[] { strFolder });
+
+            App.Call(objList, "dataGridViewFiles_DragDrop", objList, new DragEventArgs(objData, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+
+            Assert.Equal(new[] { "a.pst", "b.pst" }, App.Column(objList.dataGridViewFiles, 1).OrderBy(s => s));
+        }
+
+        [Fact]
         public void NextWithNoFileAsksForFilesAndStays()
         {
             using (ModalAnswer objAnswer = new ModalAnswer(DialogResult.OK))
@@ -60,6 +98,50 @@ namespace EmailDuplicateAnalyzer.Tests
 
             Assert.True(bStopped);
             Assert.Equal(new[] { "2 Processing", "0 Aborted", "0 Aborted", "1 Aborted", "1 Aborted", "2 Aborted" }, lstStatus);
+        }
+
+        [Fact]
+        public void ScanOnlyRunGoesOnPastAFileItHasNoReaderForAndEnds()
+        {
+            string strFolder = App.NewFolder("noreader");
+            string strNotes = System.IO.Path.Combine(strFolder, "notes.txt");
+            System.IO.File.WriteAllText(strNotes, "not a mailbox");
+            ViewDTO objDto = new ViewDTO();
+            objDto.selFileDTO.FileArray.Add(strNotes);
+            objDto.selFileDTO.FileArray.Add(Pst.Samples(strFolder)[0]);
+            // Left set by an earlier export; a scan-only run writes no output of its own.
+            ExportInfo.StrDestPath = App.NewFolder("noreader-out");
+            ExportInfo.IsMakeConsolidated = true;
+            MessageClass.IsAnalyseAndExptSelected = false;
+            DuplicateManager objManager = new DuplicateManager();
+            System.Collections.Generic.List<string> lstStatus = new System.Collections.Generic.List<string>();
+            bool bCompleted = false;
+            objManager.updateStatus += (f, s) => lstStatus.Add(f + " " + s);
+            objManager.scanComplete += (s, e) => bCompleted = !s && !e;
+
+            objManager.startScan(objDto, false);
+            ExportInfo.IsMakeConsolidated = false;
+
+            Assert.True(bCompleted);
+            Assert.Equal(new[] { "2 Processing", "0 Processing", "1 Processing", "1 Completed", "2 Completed" }, lstStatus);
+            Assert.Empty(System.IO.Directory.GetFileSystemEntries(ExportInfo.StrDestPath));
+        }
+
+        [Fact]
+        public void DistinctRowTableTakesTheFirstRowOfEachHash()
+        {
+            SQLiteDatabase objDatabase = new SQLiteDatabase();
+            objDatabase.connect();
+            objDatabase.insertFileDesc(0, "a.pst", "a.pst", "*.pst");
+            objDatabase.insertFileDesc(1, "b.pst", "b.pst", "*.pst");
+            objDatabase.insertMailDesc(0, "R_M_1_0_1", ItemType.Mail, "A");
+            objDatabase.insertMailDesc(0, "R_M_1_0_2", ItemType.Mail, "B");
+            objDatabase.insertMailDesc(1, "R_M_2_0_1", ItemType.Mail, "A");
+
+            Assert.Equal(2UL, objDatabase.CreateDistinctRowTable());
+            Assert.Equal(new[] { "R_M_1_0_1", "R_M_1_0_2" }, objDatabase.getItemsFromDistntRowTable("a.pst").Cast<string>());
+            Assert.Empty(objDatabase.getItemsFromDistntRowTable("b.pst"));
+            objDatabase.CloseDatabaseConnection();
         }
 
         [Fact]

@@ -140,6 +140,30 @@ namespace EmailDuplicateAnalyzer.Tests
         }
 
         [Fact]
+        public void ExportCountsOnlyTheMailItWrites()
+        {
+            string strFile = Pst.Samples(App.NewFolder("gone-in"))[0];
+            string strDest = App.NewFolder("gone-out");
+            ViewDTO objDto = new ViewDTO();
+            objDto.selFileDTO.FileArray.Add(strFile);
+            DuplicateManager objManager = new DuplicateManager();
+            int iExported = 0;
+            objManager.exportMail += f => iExported++;
+            objManager.startScan(objDto, false);
+            // The mailbox is moved away between the analysis and the export.
+            File.Delete(strFile);
+            ExportInfo.StrDestPath = strDest;
+            ExportInfo.ExportReportFileName = "ExportReport";
+            ExportInfo.IsMakeIndividual = true;
+            ExportInfo.IsMakeDuplicate = ExportInfo.IsMakeConsolidated = false;
+
+            objManager.startExport();
+
+            Assert.Equal(0, iExported);
+            Assert.Equal(strFile + "," + Path.Combine(strDest, "a") + Path.DirectorySeparatorChar + ",0,0", File.ReadAllLines(Path.Combine(strDest, "ExportReport.csv"))[1]);
+        }
+
+        [Fact]
         public void DistributionListIsSavedWithEachAttachmentOnce()
         {
             string strPst = Path.Combine(App.NewFolder("distlist"), "lists.pst");

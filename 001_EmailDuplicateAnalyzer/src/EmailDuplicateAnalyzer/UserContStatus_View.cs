@@ -245,7 +245,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVExptStatus.Rows[file].Cells[5].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[5].Value) + 1;
+                this.sysDGVExptStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -259,7 +259,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVExptStatus.Rows[file].Cells[4].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[4].Value) + 1;
+                this.sysDGVExptStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -273,7 +273,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVExptStatus.Rows[file].Cells[6].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[6].Value) + 1;
+                this.sysDGVExptStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -287,7 +287,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVExptStatus.Rows[file].Cells[3].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[3].Value) + 1;
+                this.sysDGVExptStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVExptStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -563,8 +563,8 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                // Cell 2 is the "Duplicate Mail(s)" count. Contact duplicates add to the same cell
-                // in updateDupContact.
+                // Cell 2 is the "Duplicate Mail(s)" count. Duplicates of the other item types add
+                // to the same cell in their own handlers.
                 this.sysDGVFileStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
@@ -593,7 +593,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVFileStatus.Rows[file].Cells[3].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[3].Value) + 1;
+                this.sysDGVFileStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -607,7 +607,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVFileStatus.Rows[file].Cells[6].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[6].Value) + 1;
+                this.sysDGVFileStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -621,7 +621,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVFileStatus.Rows[file].Cells[4].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[4].Value) + 1;
+                this.sysDGVFileStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)
@@ -635,7 +635,7 @@ namespace EmailDuplicateAnalyzer
         {
             try
             {
-                this.sysDGVFileStatus.Rows[file].Cells[5].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[5].Value) + 1;
+                this.sysDGVFileStatus.Rows[file].Cells[2].Value = Convert.ToInt32(this.sysDGVFileStatus.Rows[file].Cells[2].Value) + 1;
                 Application.DoEvents();
             }
             catch (System.Exception exc)

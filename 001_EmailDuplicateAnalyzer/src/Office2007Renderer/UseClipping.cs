@@ -21,7 +21,9 @@ namespace Office2007Renderer
             // limited to both the old clip and the new shape.
             Region region = this._old.Clone();
             region.Intersect(path);
+            // The Graphics keeps its own copy of the clip it is given.
             this._g.Clip = region;
+            region.Dispose();
         }
 
         public UseClipping(Graphics g, Region region)
@@ -31,6 +33,7 @@ namespace Office2007Renderer
             Region r = this._old.Clone();
             r.Intersect(region);
             this._g.Clip = r;
+            r.Dispose();
         }
 
         public void Dispose()
@@ -38,6 +41,7 @@ namespace Office2007Renderer
             // Reassigning the saved Region puts the original clip back; nested scopes must be
             // disposed innermost first.
             this._g.Clip = this._old;
+            this._old.Dispose();
         }
     }
 }

@@ -664,6 +664,7 @@ namespace EmailDuplicateAnalyzer.DAL
             bool retVal = false;
             String[] strfieldsrequired = null;
             string query = null;
+            SQLiteDataReader objDataReader = null;
             try
             {
                 strfieldsrequired = new string[1];
@@ -672,7 +673,7 @@ namespace EmailDuplicateAnalyzer.DAL
                 // The hash is quoted with its single quotes doubled. A null hash searches for ''.
                 query = prepareReadQuery("ItemDescTable", strfieldsrequired, "HashCode='" + (p_hashCode ?? "").Replace("'", "''") + "'");
                 objCommand = new SQLiteCommand(query, objSQLiteCon);
-                SQLiteDataReader objDataReader = objCommand.ExecuteReader();
+                objDataReader = objCommand.ExecuteReader();
                 while (objDataReader.Read())
                 {
                     if (Convert.ToInt32(objDataReader["FileId"]) != p_file)
@@ -693,6 +694,11 @@ namespace EmailDuplicateAnalyzer.DAL
             finally
             {
                 strfieldsrequired = null;
+                if (objDataReader != null)
+                {
+                    objDataReader.Dispose();
+                    objDataReader = null;
+                }
                 if (objCommand != null)
                 {
                     objCommand.Dispose();
@@ -911,10 +917,12 @@ namespace EmailDuplicateAnalyzer.DAL
                 arrlst.Add("ItemType Text");
                 arrlst.Add("HashCode Text");
 
-                query = PrepareCreateTableQuery("DistinctItemDescTable", arrlst);
+                // connect has already made the table, so it is made here only when missing.
+                query = PrepareCreateTableQuery("DistinctItemDescTable", arrlst).Replace("CREATE TABLE ", "CREATE TABLE IF NOT EXISTS ");
 
                 objCommand = new SQLiteCommand(query, objSQLiteCon);
                 objCommand.ExecuteNonQuery();
+                objCommand.Dispose();
 
                 query = prepareReadQuery("ItemDescTable", null, null);
                 
@@ -952,8 +960,10 @@ namespace EmailDuplicateAnalyzer.DAL
 
                         strInsertQuery = PrepareInsertQuery("DistinctItemDescTable", fields, data);
 
-                        objCommand = new SQLiteCommand(strInsertQuery, objSQLiteCon);
-                        objCommand.ExecuteNonQuery();
+                        using (SQLiteCommand objInsertCommand = new SQLiteCommand(strInsertQuery, objSQLiteCon))
+                        {
+                            objInsertCommand.ExecuteNonQuery();
+                        }
 
                         arrlstHashCode.Add(strHashCode);
                         distinctItemCount++;
@@ -964,6 +974,19 @@ namespace EmailDuplicateAnalyzer.DAL
             {
                 m_objLog4Net.Error("SQLiteDatabase -> CreateDistinctRowTable" + ex.Message);
                 m_objLog4Net.Error("StackTrace" + ex.StackTrace);
+            }
+            finally
+            {
+                if (objReader != null)
+                {
+                    objReader.Dispose();
+                    objReader = null;
+                }
+                if (objCommand != null)
+                {
+                    objCommand.Dispose();
+                    objCommand = null;
+                }
             }
             
             return distinctItemCount;

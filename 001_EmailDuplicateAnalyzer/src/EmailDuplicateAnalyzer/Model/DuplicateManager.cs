@@ -377,7 +377,7 @@ namespace EmailDuplicateAnalyzer.Model
                     // scanned.
                     fileToWrite.WriteLine("File,Exported File Path,Unique Items,Duplicate Items");
                 }
-                if (ExportInfo.IsMakeConsolidated)
+                if (f_bExport && ExportInfo.IsMakeConsolidated)
                 {
                     valDirPath = this.CreateDirecorty("ConsolidateFile");
                     valDirAddedInDest = valDirPath;
@@ -638,7 +638,10 @@ namespace EmailDuplicateAnalyzer.Model
                         if (this.m_bExport == false)
                         {
                             string serializePath = MessageClass.DatabasePath + @"\" + num++ + ".dat";
-                            m_readerObj.Serialize(serializePath);
+                            if (m_readerObj != null)
+                            {
+                                m_readerObj.Serialize(serializePath);
+                            }
                             this.m_ReaderSerializePath.Add(file, serializePath);
                         }
                         this.m_readerObj = null;
@@ -737,6 +740,8 @@ namespace EmailDuplicateAnalyzer.Model
             }
             finally
             {
+                // The scan is over, so a running deQueue worker leaves once the queue is empty.
+                this.m_bIsScanning = false;
                 if (fileToWrite != null)
                 {
                     fileToWrite.Close();
@@ -932,7 +937,12 @@ namespace EmailDuplicateAnalyzer.Model
                             this.m_dupItemExpted = 0;
                             exportingFile++;
                             m_readerObj = null;
-                            objWriter = null;
+                            // A writer is still open here only when its file failed part way.
+                            if (objWriter != null)
+                            {
+                                objWriter.Release();
+                                objWriter = null;
+                            }
                         }
                     }
                 }
@@ -1107,7 +1117,7 @@ namespace EmailDuplicateAnalyzer.Model
         {
             // Rebuilds one stored item from its id string through the current m_readerObj and adds
             // it to WriterObj. m_readerObj must already be the restored reader for the file that
-            // owns the id.
+            // owns the id. An item that is not added raises no export event and is thrown on.
             Mail objMail = null;
             GenericMessageItem objItem = null;
             Folder folderItemobj = null;
@@ -1136,20 +1146,6 @@ namespace EmailDuplicateAnalyzer.Model
                     MailManipulator objManipulator = new MailManipulator();
                     objManipulator.convertEmailItemToEml(ref objMail, objMail.m_strEMLFilePath, MessageClass.TEMPSTORAGE);
                 }
-                if (!IsDuplicate)
-                {
-                    if (this.exportMail != null)
-                    {
-                        this.exportMail(exportingFile);
-                    }
-                }
-                else
-                {
-                    if (this.exportDupItem != null)
-                    {
-                        this.exportDupItem(exportingFile);
-                    }
-                }
                 if (createParam == null)
                 {
                     createParam = new CreateParams();
@@ -1169,7 +1165,24 @@ namespace EmailDuplicateAnalyzer.Model
                 fold.m_folderPath = DuplicateManager.getValidFolderPath(fold.m_folderPath, System.IO.Path.GetExtension(m_readerObj.m_strSrcFilePath), WriterObj.GetType());
                 createParam.DestinationFolderPath = fold.m_folderPath;
                 createParam.TempStorageFolderPath = MessageClass.TEMPSTORAGE;
-                WriterObj.AddItem(fold, createParam);
+                if (!WriterObj.AddItem(fold, createParam))
+                {
+                    throw new IOException("The writer did not add " + MsgItem);
+                }
+                if (!IsDuplicate)
+                {
+                    if (this.exportMail != null)
+                    {
+                        this.exportMail(exportingFile);
+                    }
+                }
+                else
+                {
+                    if (this.exportDupItem != null)
+                    {
+                        this.exportDupItem(exportingFile);
+                    }
+                }
                 if ((objMail != null) && (System.IO.File.Exists(objMail.m_strEMLFilePath)))
                 {
                     System.IO.File.Delete(objMail.m_strEMLFilePath);
@@ -1179,6 +1192,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 m_objLog4Net.Error("DuplicateManager -> exportItem" + Ex.Message);
                 m_objLog4Net.Error("StackTrace" + Ex.StackTrace);
+                // The caller counts the item as exported only when this returns.
+                throw;
             }
             finally
             {

@@ -501,9 +501,9 @@ namespace EmailDuplicateAnalyzer.Model
         #region Internal Methods
 
         /// <summary>
-        /// Formats yyyy-MM-dd HH:mm:ss, but at second 0 the minute is lowered by one, e.g. 10:15:00
-        /// gives 10:14:00; at minute 0 it stays, e.g. 10:00:00 stays 10:00:00. The hour arrives
-        /// through p_iHr despite the nextsec variable name.
+        /// Formats yyyy-MM-dd HH:mm:ss, but at second 0 the time is moved back one minute, e.g.
+        /// 10:15:00 gives 10:14:00 and 10:00:00 gives 09:59:00. The hour arrives through p_iHr
+        /// despite the nextsec variable name.
         /// </summary>
         private string createDateTime(int p_iDay,int p_iMonth,int p_iSec,int p_iMin,int p_iHr,int p_iYear)
         {
@@ -549,8 +549,16 @@ namespace EmailDuplicateAnalyzer.Model
                 {
                     prevsec = sec;
 
-                    if (minute > 0)
-                        minute = minute - 1;
+                    // The minute before may fall in the previous hour, day, month or year; the
+                    // first minute of all has none.
+                    DateTime dtPrevMinute = new DateTime(p_iYear, iMonth, iDate, nextsec, minute, 0);
+                    if (dtPrevMinute > DateTime.MinValue)
+                        dtPrevMinute = dtPrevMinute.AddMinutes(-1);
+                    strYear = dtPrevMinute.Year.ToString();
+                    iMonth = dtPrevMinute.Month;
+                    iDate = dtPrevMinute.Day;
+                    nextsec = dtPrevMinute.Hour;
+                    minute = dtPrevMinute.Minute;
                     strSec = "00";
                 }
 
@@ -620,9 +628,9 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 // Convert the input string to a byte array and compute the hash.
                 md5 = MD5.Create();
-                // ASCII encoding turns every non-ASCII character into '?', so texts differing only
-                // in such characters hash equal.
-                inputBytes = System.Text.Encoding.ASCII.GetBytes(input);
+                // UTF-8 keeps every character, so texts differing only in non-ASCII characters hash
+                // apart; ASCII text gives the same bytes as in ASCII.
+                inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
                 hash = md5.ComputeHash(inputBytes);
 
 
@@ -647,6 +655,10 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 inputBytes = null;
                 hash = null;
+                if (md5 != null)
+                {
+                    md5.Dispose();
+                }
                 md5 = null;
                 sb.Length = 0;
                 sb = null;

@@ -63,20 +63,22 @@ namespace EmailDuplicateAnalyzer.Presenter
         {
             try
             {
-               
+                // The export flag is set from each start, before the dialog, and reset if the
+                // dialog is cancelled, so neither an earlier start nor a cancelled dialog leaves
+                // export switched on.
+                m_bExport = p_bExport;
                 if (p_bExport)
                 {
                     if (MessageClass.IsDemoVersion != true)
                     {
-                    // The export flag is set before the dialog and reset if the dialog is
-                    // cancelled, so a cancelled dialog never leaves export switched on.
-                    m_bExport = p_bExport;
-                    ExportOption objExportOption = new ExportOption();
-                    objExportOption.ShowDialog();
-                    if (objExportOption.m_IsCancled == true)
+                    using (ExportOption objExportOption = new ExportOption())
                     {
-                        m_bExport = false;
-                        return;
+                        objExportOption.ShowDialog();
+                        if (objExportOption.m_IsCancled == true)
+                        {
+                            m_bExport = false;
+                            return;
+                        }
                     }
                     MessageClass.IsAnalyseAndExptSelected = true;
                     }

@@ -592,7 +592,8 @@ namespace EmailDuplicateAnalyzer.View
         }
 
         /// <summary>
-        /// Contacts count into the same Mail column (index 2) as mails.
+        /// Contacts, and each other item type below, count into the same Mail column (index 2)
+        /// as mails.
         /// </summary>
         private void updateContactCount(int file)
         {
@@ -615,7 +616,7 @@ namespace EmailDuplicateAnalyzer.View
         {
             try
             {
-                sysDGVFileStatus.Rows[file].Cells[3].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[3].Value) + 1);
+                sysDGVFileStatus.Rows[file].Cells[2].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[2].Value) + 1);
 
                 Application.DoEvents();
             }
@@ -631,7 +632,7 @@ namespace EmailDuplicateAnalyzer.View
         {
             try
             {
-                sysDGVFileStatus.Rows[file].Cells[6].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[6].Value) + 1);
+                sysDGVFileStatus.Rows[file].Cells[2].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[2].Value) + 1);
 
                 Application.DoEvents();
             }
@@ -648,7 +649,7 @@ namespace EmailDuplicateAnalyzer.View
         {
             try
             {
-                sysDGVFileStatus.Rows[file].Cells[4].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[4].Value) + 1);
+                sysDGVFileStatus.Rows[file].Cells[2].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[2].Value) + 1);
 
                 Application.DoEvents();
             }
@@ -664,7 +665,7 @@ namespace EmailDuplicateAnalyzer.View
         {
             try
             {
-                sysDGVFileStatus.Rows[file].Cells[5].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[5].Value) + 1);
+                sysDGVFileStatus.Rows[file].Cells[2].Value = (Convert.ToInt32(sysDGVFileStatus.Rows[file].Cells[2].Value) + 1);
 
                 Application.DoEvents();
             }

@@ -40,29 +40,37 @@ namespace GalneVan.Tools.SysButton
         }
 
         /// <summary>
-        /// Nothing is painted when ShowBorder is false. The base OnPaint is never called in either
-        /// case, so the standard frame and caption are never drawn.
+        /// With ShowBorder the border and caption are drawn here around the whole control;
+        /// otherwise the standard frame and caption are.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             if (this.blShowBorder)
             {
                 Size size = TextRenderer.MeasureText(base.Text, base.Font);
-                Rectangle clipRectangle = e.ClipRectangle;
+                Rectangle clipRectangle = base.ClientRectangle;
                 // Moves the top border line down by half the caption height so that it runs
                 // through the middle of the text. For example, a 14 px caption puts the line 7 px
                 // lower.
                 clipRectangle.Y += size.Height / 2;
                 clipRectangle.Height -= size.Height / 2;
                 ControlPaint.DrawBorder(e.Graphics, clipRectangle, this.borderColor, ButtonBorderStyle.Solid);
-                Rectangle rect = e.ClipRectangle;
+                Rectangle rect = base.ClientRectangle;
                 // The caption sits 6 px in from the left edge, and is drawn over a back-colour
                 // fill that hides the border line behind the text.
                 rect.X += 6;
                 rect.Width = size.Width;
                 rect.Height = size.Height;
-                e.Graphics.FillRectangle(new SolidBrush(base.BackColor), rect);
-                e.Graphics.DrawString(base.Text, base.Font, new SolidBrush(base.ForeColor), rect);
+                using (SolidBrush objBackBrush = new SolidBrush(base.BackColor))
+                using (SolidBrush objTextBrush = new SolidBrush(base.ForeColor))
+                {
+                    e.Graphics.FillRectangle(objBackBrush, rect);
+                    e.Graphics.DrawString(base.Text, base.Font, objTextBrush, rect);
+                }
+            }
+            else
+            {
+                base.OnPaint(e);
             }
         }
     }

@@ -223,14 +223,16 @@ namespace GalneVan.Widgets.RenroRa
                     try
                     {
                         System.IO.FileAttributes attr = System.IO.File.GetAttributes(array[i]);
-                        // Dropped folders are passed to AddFilesToGrid as a single entry after the
-                        // emptiness check; their contents are not listed one by one.
+                        // A dropped folder adds the .pst files directly in it, as Add Folder does.
                         if ((attr & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory)
                         {
                             System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(array[i].ToString());
                             if (!this.IsDirectoryEmpty(oDir))
                             {
-                                this.AddFilesToGrid(array[i]);
+                                foreach (string strFile in System.IO.Directory.GetFiles(array[i], "*.pst", System.IO.SearchOption.TopDirectoryOnly))
+                                {
+                                    this.AddFilesToGrid(strFile);
+                                }
                             }
                         }
                         else
@@ -444,6 +446,11 @@ namespace GalneVan.Widgets.RenroRa
             }
             catch (System.IO.IOException)
             {
+                return true;
+            }
+            catch (System.UnauthorizedAccessException)
+            {
+                // A read-only or access-denied file cannot be opened for read-write either.
                 return true;
             }
             finally

@@ -28,11 +28,15 @@ namespace GalneVan.Widgets.RenroRa
             uint cbSizeFileInfo,                     // [in]   Size of SHFILEINFO
             uint uFlags);                            // [in]   Flags indicating which files to get
 
+        [DllImport("User32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         // ------------------------------------ Nested Structures -------------------------------- //
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         private struct SHFILEINFO
         {
             public IntPtr hIcon;                     // out: icon
-            public IntPtr iIcon;                     // out: icon index
+            public int iIcon;                        // out: icon index
             public uint dwAttributes;                // out: just out
             /// <summary>
             /// Fixed sizes must match the native structure, 260 and 80 characters, or the
@@ -76,7 +80,11 @@ namespace GalneVan.Widgets.RenroRa
 
 
                 // ----------------------- create icon --------------------------- //
-                return Icon.FromHandle(shinfo.hIcon);
+                // The returned Icon does not own the shell's handle, so a copy is kept and the
+                // handle destroyed.
+                Icon icon = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
+                DestroyIcon(shinfo.hIcon);
+                return icon;
             }
 
             catch (Exception)
