@@ -183,13 +183,8 @@ namespace EmailDuplicateAnalyzer.Tests
             Assert.True(objWriter.AddItem(null, objCreate));
             objWriter.Release();
 
-            using (System.IO.Compression.ZipArchive objZip = System.IO.Compression.ZipFile.OpenRead(strPst))
-            using (Stream objStream = objZip.Entries.Single(e => e.FullName.EndsWith(".eml")).Open())
-            {
-                MimeKit.MimeMessage objSaved = MimeKit.MimeMessage.Load(objStream);
-                Assert.Equal("Team", objSaved.Subject);
-                Assert.Equal(new[] { "rota.txt" }, objSaved.Attachments.Select(a => a.ContentDisposition.FileName));
-            }
+            Assert.Equal(new[] { "Contacts: Team: rota.txt" },
+                Pst.Messages(strPst, (strFolder, objSaved) => strFolder + ": " + objSaved.Subject + ": " + string.Join(",", objSaved.Attachments.Select(a => a.ContentDisposition.FileName))));
         }
 
         [Fact]

@@ -79,7 +79,10 @@ namespace EmailDuplicateAnalyzer.Tests
             return Messages(p_strPath, (strFolder, objMessage) => objMessage.Subject + " " + objMessage.Date.UtcDateTime.ToString("u"));
         }
 
-        private static string[] Messages(string p_strPath, Func<string, MimeKit.MimeMessage, string> p_describe)
+        /// <summary>
+        /// Each message of a stand-in .pst as p_describe gives it from its folder and content, sorted.
+        /// </summary>
+        public static string[] Messages(string p_strPath, Func<string, MimeKit.MimeMessage, string> p_describe)
         {
             using (ZipArchive objZip = ZipFile.OpenRead(p_strPath))
             {
