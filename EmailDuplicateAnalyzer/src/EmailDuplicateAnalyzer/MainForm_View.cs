@@ -523,7 +523,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelContainer.Location = new System.Drawing.Point(0, 113);
             this.sysPanelContainer.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelContainer.Name = "sysPanelContainer";
-            this.sysPanelContainer.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelContainer.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelContainer.Size = new System.Drawing.Size(829, 407);
             this.sysPanelContainer.TabIndex = 0;
             // 
@@ -537,7 +537,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelBottom.Location = new System.Drawing.Point(0, 520);
             this.sysPanelBottom.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelBottom.Name = "sysPanelBottom";
-            this.sysPanelBottom.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelBottom.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelBottom.Size = new System.Drawing.Size(829, 42);
             this.sysPanelBottom.TabIndex = 2;
             // 
@@ -635,7 +635,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanel_Activate.Location = new System.Drawing.Point(664, 5);
             this.sysPanel_Activate.Margin = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.sysPanel_Activate.Name = "sysPanel_Activate";
-            this.sysPanel_Activate.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanel_Activate.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanel_Activate.Size = new System.Drawing.Size(165, 37);
             this.sysPanel_Activate.TabIndex = 0;
             // 
@@ -661,7 +661,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelHeader.Location = new System.Drawing.Point(0, 23);
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(829, 90);
             this.sysPanelHeader.TabIndex = 3;
             // 

@@ -82,7 +82,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelFooter.Location = new System.Drawing.Point(0, 267);
             this.sysPanelFooter.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelFooter.Name = "sysPanelFooter";
-            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelFooter.Size = new System.Drawing.Size(732, 33);
             this.sysPanelFooter.TabIndex = 6;
             // 
@@ -196,7 +196,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelHeader.Location = new System.Drawing.Point(0, 0);
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(732, 21);
             this.sysPanelHeader.TabIndex = 3;
             // 

@@ -23,7 +23,7 @@ namespace EmailDuplicateAnalyzer
     {
         /// <summary>
         /// Created in the constructor from the manager passed in; the manager itself is not stored,
-        /// so m_managerObj stays null in the code shown.
+        /// so m_managerObj stays null.
         /// </summary>
         private UserContExptOpt_Presenter objPresenter;
         private ViewDTO m_DtoObj;

@@ -105,7 +105,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelHeader.Location = new System.Drawing.Point(0, 0);
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(719, 21);
             this.sysPanelHeader.TabIndex = 0;
             // 
@@ -152,7 +152,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelProgress.Location = new System.Drawing.Point(0, 0);
             this.sysPanelProgress.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelProgress.Name = "sysPanelProgress";
-            this.sysPanelProgress.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelProgress.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelProgress.Size = new System.Drawing.Size(719, 75);
             this.sysPanelProgress.TabIndex = 1;
             // 
@@ -250,7 +250,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelExptStatus.Location = new System.Drawing.Point(0, 178);
             this.sysPanelExptStatus.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelExptStatus.Name = "sysPanelExptStatus";
-            this.sysPanelExptStatus.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelExptStatus.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelExptStatus.Size = new System.Drawing.Size(719, 187);
             this.sysPanelExptStatus.TabIndex = 2;
             // 
@@ -332,7 +332,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelExptHeader.Location = new System.Drawing.Point(0, 0);
             this.sysPanelExptHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelExptHeader.Name = "sysPanelExptHeader";
-            this.sysPanelExptHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelExptHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelExptHeader.Size = new System.Drawing.Size(719, 21);
             this.sysPanelExptHeader.TabIndex = 4;
             // 
@@ -357,7 +357,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelAnalysisStatus.Location = new System.Drawing.Point(0, 0);
             this.sysPanelAnalysisStatus.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelAnalysisStatus.Name = "sysPanelAnalysisStatus";
-            this.sysPanelAnalysisStatus.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelAnalysisStatus.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelAnalysisStatus.Size = new System.Drawing.Size(719, 178);
             this.sysPanelAnalysisStatus.TabIndex = 3;
             // 

@@ -229,7 +229,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelHeader.Location = new System.Drawing.Point(0, 0);
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(839, 21);
             this.sysPanelHeader.TabIndex = 0;
             // 
@@ -286,7 +286,7 @@ namespace EmailDuplicateAnalyzer
             this.sysPanelMode.Location = new System.Drawing.Point(0, 243);
             this.sysPanelMode.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
             this.sysPanelMode.Name = "sysPanelMode";
-            this.sysPanelMode.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelMode.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelMode.Size = new System.Drawing.Size(839, 68);
             this.sysPanelMode.TabIndex = 5;
             // 

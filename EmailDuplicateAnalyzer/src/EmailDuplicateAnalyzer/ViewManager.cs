@@ -57,9 +57,9 @@ namespace EmailDuplicateAnalyzer
                         objControl = new UserContStatus_View(dtoObj, p_managerObj);
                         break;
                     case EXPORT_STATUS_SCREEN:
-                        objControl = new EmailDuplicateAnalyzer.View.ExportStatus_View(dtoObj, p_managerObj);
+                        objControl = new ExportStatus_View(dtoObj, p_managerObj);
                         break;
-                };
+                }
 
                 // An unknown view name creates no control, so nothing is cached and the shown
                 // screen stays unchanged.

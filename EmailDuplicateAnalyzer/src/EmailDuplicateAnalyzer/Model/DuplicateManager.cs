@@ -336,14 +336,14 @@ namespace EmailDuplicateAnalyzer.Model
             // each reader so that startExport can reuse it later.
             CreateWriterParams valCreateWritrParaObject = null;
             object[] valWriterConstArgs = null;
-            string XMLWriterClassName = null;
-            string XMLWriterDllName = null;
+            string XMLClassName = null;
+            string XMLDllName = null;
             string valWriterDllClassPath = null;
             StreamWriter fileToWrite = null;
             string valDirAddedInDest = null;
             string valDirPath = null;
             string file = null;
-            int num = 1;
+            int iSerializeFile = 1;
             try
             {
                 // Status rows 0 to m_no_of_files - 1 are the files. Row m_no_of_files is the
@@ -379,7 +379,7 @@ namespace EmailDuplicateAnalyzer.Model
                 }
                 if (f_bExport && ExportInfo.IsMakeConsolidated)
                 {
-                    valDirPath = this.CreateDirecorty("ConsolidateFile");
+                    valDirPath = this.CreateDirectory("ConsolidateFile");
                     valDirAddedInDest = valDirPath;
                     // This object is reused for every writer in this method. Each writer gets its
                     // own path set just before GetWriter, so the order of these assignments
@@ -461,9 +461,9 @@ namespace EmailDuplicateAnalyzer.Model
                         object[] objReaderConstructorArgs = new object[] { file, MessageClass.TEMPSTORAGE, "{01B5D572-D8B6-4ae0-95A2-01AA812F54B4}" };
                         // The reader type is chosen by the source extension in "*.ext" form; see
                         // getReaderFileType.
-                        GetClassNameFromReaderXMLFile(filetype, out XMLWriterClassName, out XMLWriterDllName);
-                        string valdllPath = MessageClass.applicationpath + "\\" + XMLWriterDllName;
-                        m_readerObj = (IReader2)m_readManager.GetReader(valdllPath, XMLWriterClassName, objReaderConstructorArgs);
+                        GetClassNameFromReaderXMLFile(filetype, out XMLClassName, out XMLDllName);
+                        string valdllPath = MessageClass.applicationpath + "\\" + XMLDllName;
+                        m_readerObj = (IReader2)m_readManager.GetReader(valdllPath, XMLClassName, objReaderConstructorArgs);
                         // Handlers are attached to each new reader, because the reader object is
                         // replaced for every file.
                         registerReaderEvent();
@@ -473,7 +473,7 @@ namespace EmailDuplicateAnalyzer.Model
                             {
                                 // Each source file gets its own output folder under StrDestPath. A
                                 // "(n)" suffix is added if the name is already taken.
-                                valDirPath = CreateDirecorty(file);
+                                valDirPath = CreateDirectory(file);
                                 fileToWrite.Write(file + "," + valDirPath + Path.DirectorySeparatorChar + ",");
                                 if (valCreateWritrParaObject == null)
                                 {
@@ -484,20 +484,20 @@ namespace EmailDuplicateAnalyzer.Model
                                 // Writer.xml is keyed by the bare extension, such as ".pst",
                                 // unlike Reader.xml, which uses the "*" form.
                                 string valfiletype = this.getWriterFileType(valfilename);
-                                this.GetClassNameFromWriterXMLFile(valfiletype, out XMLWriterClassName, out XMLWriterDllName);
-                                valWriterDllClassPath = MessageClass.applicationpath + "\\" + XMLWriterDllName;
+                                this.GetClassNameFromWriterXMLFile(valfiletype, out XMLClassName, out XMLDllName);
+                                valWriterDllClassPath = MessageClass.applicationpath + "\\" + XMLDllName;
                                 if (ExportInfo.IsMakeIndividual)
                                 {
                                     valCreateWritrParaObject.p_strPath = valDirPath + "\\" + valfilename;
                                     valWriterConstArgs[0] = valCreateWritrParaObject;
-                                    m_writer = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLWriterClassName, valWriterConstArgs);
+                                    m_writer = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLClassName, valWriterConstArgs);
                                     registerWriterEvent();
                                 }
                                 if (ExportInfo.IsMakeDuplicate)
                                 {
                                     valCreateWritrParaObject.p_strPath = valDirPath + @"\" + this.m_CurrentFilename + "_Duplicate" + valfiletype;
                                     valWriterConstArgs[0] = valCreateWritrParaObject;
-                                    this.m_DuplicateWriter = (IWriter)this.m_writerManager.GetWriter(valWriterDllClassPath, XMLWriterClassName, valWriterConstArgs);
+                                    this.m_DuplicateWriter = (IWriter)this.m_writerManager.GetWriter(valWriterDllClassPath, XMLClassName, valWriterConstArgs);
                                 }
                             }
                         }
@@ -633,11 +633,11 @@ namespace EmailDuplicateAnalyzer.Model
                         }
                         // On a scan-only run, the reader state is saved to "<n>.dat" in the
                         // database folder and mapped by source path. startExport and
-                        // exportConsolidatedFile deserialise it instead of rescanning. num runs 1,
-                        // 2, 3, and so on across files.
+                        // exportConsolidatedFile deserialise it instead of rescanning.
+                        // iSerializeFile runs 1, 2, 3, and so on across files.
                         if (this.m_bExport == false)
                         {
-                            string serializePath = MessageClass.DatabasePath + @"\" + num++ + ".dat";
+                            string serializePath = MessageClass.DatabasePath + @"\" + iSerializeFile++ + ".dat";
                             if (m_readerObj != null)
                             {
                                 m_readerObj.Serialize(serializePath);
@@ -785,8 +785,8 @@ namespace EmailDuplicateAnalyzer.Model
                 {
                     CreateWriterParams valCreateWritrParaObject = null;
                     object[] valWriterConstArgs = null;
-                    string XMLWriterClassName = null;
-                    string XMLWriterDllName = null;
+                    string XMLClassName = null;
+                    string XMLDllName = null;
                     string valWriterDllClassPath = null;
                     string valdirPath = null;
                     // Dictionary order is the order the files were scanned. exportingFile follows
@@ -807,29 +807,29 @@ namespace EmailDuplicateAnalyzer.Model
                                 string filetype = getReaderFileType(filepath);
 
                                 object[] objReaderConstructorArgs = new object[] { filepath, MessageClass.TEMPSTORAGE, "{01B5D572-D8B6-4ae0-95A2-01AA812F54B4}" };
-                                GetClassNameFromReaderXMLFile(filetype, out XMLWriterClassName, out XMLWriterDllName);
-                                string valdllPath = MessageClass.applicationpath + "\\" + XMLWriterDllName;
-                                m_readerObj = (IReader2)m_readManager.GetReader(valdllPath, XMLWriterClassName, objReaderConstructorArgs);
+                                GetClassNameFromReaderXMLFile(filetype, out XMLClassName, out XMLDllName);
+                                string valdllPath = MessageClass.applicationpath + "\\" + XMLDllName;
+                                m_readerObj = (IReader2)m_readManager.GetReader(valdllPath, XMLClassName, objReaderConstructorArgs);
                                 // When the .dat file is missing, the reader is used without
                                 // restored state.
                                 if (System.IO.File.Exists(file))
                                 {
                                     m_readerObj.DeSerialize(file);
                                 }
-                                valdirPath = this.CreateDirecorty(filepath);
+                                valdirPath = this.CreateDirectory(filepath);
                                 fileToWrite.Write(filepath + "," + valdirPath + Path.DirectorySeparatorChar + ",");
                                 // The writer type is chosen from the full source path's extension.
                                 // The duplicate output below uses the same writer class and DLL.
                                 string valfiletype = this.getWriterFileType(filepath);
-                                GetClassNameFromWriterXMLFile(valfiletype, out XMLWriterClassName, out XMLWriterDllName);
-                                valWriterDllClassPath = MessageClass.applicationpath + "\\" + XMLWriterDllName;
+                                GetClassNameFromWriterXMLFile(valfiletype, out XMLClassName, out XMLDllName);
+                                valWriterDllClassPath = MessageClass.applicationpath + "\\" + XMLDllName;
                                 if (ExportInfo.IsMakeIndividual)
                                 {
                                     valCreateWritrParaObject = new CreateWriterParams();
                                     valCreateWritrParaObject.p_strPath = valdirPath + "\\" + System.IO.Path.GetFileName(filepath);
                                     valCreateWritrParaObject.SizeLimit = ExportInfo.MaxPSTSize;
                                     valWriterConstArgs = new object[] { valCreateWritrParaObject };
-                                    objWriter = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLWriterClassName, valWriterConstArgs);
+                                    objWriter = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLClassName, valWriterConstArgs);
                                     registerWriterEvent();
                                     // Every item stored as unique for this file is exported. A
                                     // stop request breaks the item loop but still releases the
@@ -871,7 +871,7 @@ namespace EmailDuplicateAnalyzer.Model
                                 valCreateWritrParaObject.p_strPath = valdirPath + @"\" + System.IO.Path.GetFileNameWithoutExtension(filepath) + "_Duplicate" + System.IO.Path.GetExtension(filepath);
                                 valCreateWritrParaObject.SizeLimit = ExportInfo.MaxPSTSize;
                                 valWriterConstArgs = new object[] { valCreateWritrParaObject };
-                                objWriter = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLWriterClassName, valWriterConstArgs);
+                                objWriter = (IWriter)m_writerManager.GetWriter(valWriterDllClassPath, XMLClassName, valWriterConstArgs);
                                 itemArray = null;
                                 itemArray = this.m_dataManager.getDuplicateItems(filepath);
                                 if (itemArray != null)
@@ -952,7 +952,7 @@ namespace EmailDuplicateAnalyzer.Model
                 {
                     if (this.ResetProgressbar != null)
                         this.ResetProgressbar();
-                    DirPathToSave = this.CreateDirecorty("ConsolidateFile");
+                    DirPathToSave = this.CreateDirectory("ConsolidateFile");
                     fileToWrite.Write("Consolidated File," + DirPathToSave + Path.DirectorySeparatorChar + ",");
                     this.exportConsolidatedFile(exportingFile, DirPathToSave);
                     fileToWrite.WriteLine(this.m_consolidatedItemsExpted.ToString() + ",0");
@@ -995,7 +995,7 @@ namespace EmailDuplicateAnalyzer.Model
             IWriter objWriter = null;
             int rowCount = 0;
             int currentRow = 1;
-            int progress1 = 0;
+            int lastProgress = 0;
             try
             {
                 CreateWriterParams valCreateWritrParaObject = new CreateWriterParams();
@@ -1043,9 +1043,9 @@ namespace EmailDuplicateAnalyzer.Model
                                     // An event is raised only when the whole-number percent
                                     // changes and is above 0. This keeps the event count to about
                                     // 100 for large exports.
-                                    if (value > 0 && value != progress1)
+                                    if (value > 0 && value != lastProgress)
                                     {
-                                        progress1 = value;
+                                        lastProgress = value;
                                         if (this.updateExportProg != null)
                                             this.updateExportProg(value);
                                     }
@@ -1138,7 +1138,7 @@ namespace EmailDuplicateAnalyzer.Model
                 GetParams objParam = new GetParams();
                 objParam.EnumMode = Mode.Full;
                 objMail = (Mail)m_readerObj.GetMail(objParam, valObjItemId as MailID);
-                objItem = (GenericMessageItem)objMail;
+                objItem = objMail;
                 // Writers take the mail as an EML file in temp storage. It is created only if
                 // missing, and it is deleted after AddItem.
                 if (!System.IO.File.Exists(objMail.m_strEMLFilePath))
@@ -1250,7 +1250,7 @@ namespace EmailDuplicateAnalyzer.Model
                 m_readerObj.eGetFolder += new FolderFound(folderFound);
                 m_readerObj.eGetMail += new MailFound(mailFound);
                 m_readerObj.eventContactFound += new ContactFound(contactFound);
-                m_readerObj.eventDistListFound += new DistributionListFound(m_readerDict_eventDistListFound);
+                m_readerObj.eventDistListFound += new DistributionListFound(distListFound);
                 m_readerObj.eventCalendarFound += new CalendarFound(calenderFound);
                 m_readerObj.eventJournalFound += new JournalFound(journalFound);
                 m_readerObj.eventTaskFound += new TaskFound(taskFound);
@@ -1289,7 +1289,7 @@ namespace EmailDuplicateAnalyzer.Model
         /// Handles Distribution List Found event from reader.
         /// </summary>
         /// <param name="p_objDistList"></param>
-        private void m_readerDict_eventDistListFound(DistListItem p_objDistList)
+        private void distListFound(DistListItem p_objDistList)
         {
             // A stop request only asks the reader to stop. The current item is still queued.
             if (this.m_stopScanning)
@@ -1319,9 +1319,9 @@ namespace EmailDuplicateAnalyzer.Model
             // logged here and the folder stays in the list.
             try
             {
-                Folder d = obj as Folder;
-                this.M_arrOfFolder.Add(d);
-                m_folders.Add(this.GetUniqueFolderID(d.m_objFolderID), d);
+                Folder objFolder = obj as Folder;
+                this.M_arrOfFolder.Add(objFolder);
+                m_folders.Add(this.GetUniqueFolderID(objFolder.m_objFolderID), objFolder);
             }
             catch (Exception Ex)
             {
@@ -1338,7 +1338,7 @@ namespace EmailDuplicateAnalyzer.Model
         {
             // Mail is processed on the reader's event thread, without the queue. Hashing, the
             // duplicate check and any export all finish before the reader moves on.
-            Mail d = null;
+            Mail objMail = null;
             try
             {
                 // A stop request asks the reader to stop. The mail already reported is still
@@ -1347,9 +1347,9 @@ namespace EmailDuplicateAnalyzer.Model
                 {
                     m_readerObj.StopProcess();
                 }
-                d = p_objMail as Mail;
-                deQueueMailItem(d);
-                d = null;
+                objMail = p_objMail as Mail;
+                deQueueMailItem(objMail);
+                objMail = null;
             }
             catch (Exception Ex)
             {
@@ -1358,7 +1358,7 @@ namespace EmailDuplicateAnalyzer.Model
             }
             finally
             {
-                d = null;
+                objMail = null;
             }
 
         }
@@ -2129,11 +2129,11 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objNote != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getNoteHashCode(p_objNote);
+                    string _strHashCode = m_hashCodeCalc.getNoteHashCode(p_objNote);
                     // This returns true when the hash is treated as a duplicate. It also sets
                     // IsDuplcateExist, which is what excludes the item from the consolidated
                     // output and triggers the summary-row count at m_no_of_files.
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     if (IsDuplcateExist && dupNoteFound != null)
                     {
                         dupNoteFound(this.m_no_of_files);
@@ -2169,7 +2169,7 @@ namespace EmailDuplicateAnalyzer.Model
                                 this.m_dupItemExpted++;
                             }
                         }
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Note, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Note, _strHashCode);
                         if (this.dupNoteFound != null)
                         {
                             this.dupNoteFound(this.m_CurrentFile);
@@ -2237,7 +2237,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
                         string applicationItemId = p_objNote.Note_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.Note, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.Note, _strHashCode);
                     }
                 }
             }
@@ -2262,8 +2262,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objTask != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getTaskHashCode(p_objTask);
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    string _strHashCode = m_hashCodeCalc.getTaskHashCode(p_objTask);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     if (IsDuplcateExist && dupTaskFound != null)
                     {
                         dupTaskFound(this.m_no_of_files);
@@ -2298,7 +2298,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
 
 
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Task, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Task, _strHashCode);
                         if (this.dupTaskFound != null)
                         {
                             this.dupTaskFound(this.m_CurrentFile);
@@ -2363,7 +2363,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
                         string applicationItemId = p_objTask.Task_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.Task, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.Task, _strHashCode);
 
                     }
                 }
@@ -2389,8 +2389,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objJournal != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getJournalHashCode(p_objJournal);
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    string _strHashCode = m_hashCodeCalc.getJournalHashCode(p_objJournal);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     if (IsDuplcateExist && dupJournalFound != null)
                     {
                         dupJournalFound(this.m_no_of_files);
@@ -2425,7 +2425,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
 
 
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Journal, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Journal, _strHashCode);
                         if (this.dupJournalFound != null)
                         {
                             this.dupJournalFound(this.m_CurrentFile);
@@ -2491,7 +2491,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
                         string applicationItemId = p_objJournal.Journal_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.Journal, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.Journal, _strHashCode);
                     }
                 }
             }
@@ -2516,8 +2516,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objAppointment != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getCalenderHashCode(p_objAppointment);
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    string _strHashCode = m_hashCodeCalc.getCalenderHashCode(p_objAppointment);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     if (IsDuplcateExist && dupCalenderFound != null)
                     {
                         dupCalenderFound(this.m_no_of_files);
@@ -2551,7 +2551,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
 
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Calender, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Calender, _strHashCode);
                         if (this.dupCalenderFound != null)
                         {
                             this.dupCalenderFound(this.m_CurrentFile);
@@ -2617,7 +2617,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
                         string applicationItemId = p_objAppointment.Appointment_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.Calender, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.Calender, _strHashCode);
                     }
                 }
             }
@@ -2642,8 +2642,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objContact != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getContactHashCode(p_objContact);
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    string _strHashCode = m_hashCodeCalc.getContactHashCode(p_objContact);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     if (IsDuplcateExist && dupContactFound != null)
                     {
                         dupContactFound(this.m_no_of_files);
@@ -2679,7 +2679,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
 
 
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Contact, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Contact, _strHashCode);
                         if (this.dupContactFound != null)
                         {
                             this.dupContactFound(this.m_CurrentFile);
@@ -2746,7 +2746,7 @@ namespace EmailDuplicateAnalyzer.Model
                             }
                         }
                         string applicationItemId = p_objContact.Contact_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.Contact, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.Contact, _strHashCode);
                     }
                 }
             }
@@ -2771,8 +2771,8 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 if (p_objDistListItem != null)
                 {
-                    string _strDataBase = m_hashCodeCalc.getDistListHashCode(p_objDistListItem);
-                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                    string _strHashCode = m_hashCodeCalc.getDistListHashCode(p_objDistListItem);
+                    bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                     // Distribution lists are counted under the contact events; there is no
                     // separate distribution list event.
                     if (IsDuplcateExist && dupContactFound != null)
@@ -2809,7 +2809,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
 
 
-                        this.addDupItemToDatabase(applicationItemId, ItemType.DistListItem, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.DistListItem, _strHashCode);
                         if (this.dupContactFound != null)
                         {
                             this.dupContactFound(this.m_CurrentFile);
@@ -2875,7 +2875,7 @@ namespace EmailDuplicateAnalyzer.Model
                         }
 
                         string applicationItemId = p_objDistListItem.DistList_ID.GetUniqueID();
-                        this.addItemToDatabase(applicationItemId, ItemType.DistListItem, _strDataBase);
+                        this.addItemToDatabase(applicationItemId, ItemType.DistListItem, _strHashCode);
                     }
                 }
             }
@@ -2900,14 +2900,14 @@ namespace EmailDuplicateAnalyzer.Model
             Mail objMail = (Mail)p_mailObj;
 
             bool IsDuplcateExist = false;
-            string _strDataBase = null;
+            string _strHashCode = null;
             string applicationItemId = null;
             try
             {
             if (objMail != null)
             {
-                _strDataBase = m_hashCodeCalc.getMailHashCode(objMail); // Calculate the HashCode for Mail Object.
-                bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strDataBase);
+                _strHashCode = m_hashCodeCalc.getMailHashCode(objMail); // Calculate the HashCode for Mail Object.
+                bool retVal = m_dataManager.isDuplicateItem(ref IsDuplcateExist, this.m_CurrentFile, _strHashCode);
                 if (IsDuplcateExist  && dupMailFound != null)
                 {
                     dupMailFound(this.m_no_of_files);
@@ -2930,7 +2930,6 @@ namespace EmailDuplicateAnalyzer.Model
                         {
                             fold = m_folders[strFolUid];
                         }
-                        exportParam = null; // added for the memory management.
                         exportParam = new CreateParams();
                         exportParam.objGenericMsgItem = objMail;
                         exportParam.DestinationFolderPath = fold.m_folderPath;
@@ -2949,7 +2948,7 @@ namespace EmailDuplicateAnalyzer.Model
                     // scan-only run records them for the later startExport.
                     if (!m_bExport)
                     {
-                        this.addDupItemToDatabase(applicationItemId, ItemType.Mail, _strDataBase);
+                        this.addDupItemToDatabase(applicationItemId, ItemType.Mail, _strHashCode);
                     }
                     if (this.dupMailFound != null)
                     {
@@ -2970,7 +2969,6 @@ namespace EmailDuplicateAnalyzer.Model
                         {
                             fold = m_folders[strFolUid];
                         }
-                        exportParam = null; // added for the memory management.
                         exportParam = new CreateParams();
                         exportParam.objGenericMsgItem = objMail;
                         exportParam.DestinationFolderPath = fold.m_folderPath;
@@ -2998,7 +2996,6 @@ namespace EmailDuplicateAnalyzer.Model
                         {
                             fold = m_folders[strFolUid];
                         }
-                        exportParam = null; // added for the memory management.
                         exportParam = new CreateParams();
                         exportParam.objGenericMsgItem = objMail;
                         exportParam.DestinationFolderPath = fold.m_folderPath;
@@ -3022,13 +3019,13 @@ namespace EmailDuplicateAnalyzer.Model
                     }
                     string receiver = getReceiver(objMail);
                     applicationItemId = objMail.m_objMailID.GetUniqueID();
-                    this.addItemToDatabase(applicationItemId, ItemType.Mail, _strDataBase);
+                    this.addItemToDatabase(applicationItemId, ItemType.Mail, _strHashCode);
                 }
                 // The consolidated table gets only mail that is neither a duplicate nor already
                 // present elsewhere. Those are the same rows exportConsolidatedFile reads later.
                 if (!IsDuplcateExist && !retVal)
                 {
-                    this.addConsolidatedItemToDatabase(applicationItemId, ItemType.Mail, _strDataBase);
+                    this.addConsolidatedItemToDatabase(applicationItemId, ItemType.Mail, _strHashCode);
                 }
                 // Removes the temporary EML once every writer that needed it has run, whichever
                 // branch produced it.
@@ -3048,17 +3045,17 @@ namespace EmailDuplicateAnalyzer.Model
                 fold = null;
                 exportParam = null;
                 objMail = null;
-                _strDataBase = null;
+                _strHashCode = null;
                 applicationItemId = null;
             }
         }
 
         /// <summary>
-        /// Create DirectoTy from the PST folder to be read.
+        /// Creates the output folder for the file being processed.
         /// </summary>
         /// <param name="Filepath">Currently processing file.</param>
         /// <returns></returns>
-        private string CreateDirecorty(string Filepath)
+        private string CreateDirectory(string Filepath)
         {
             // Creates "<name>", or "<name>(1)", "<name>(2)" and so on, under StrDestPath, using
             // the first free name. Returns the full path, or null if creation failed.
@@ -3086,7 +3083,7 @@ namespace EmailDuplicateAnalyzer.Model
             }
             catch (Exception Ex)
             {
-                m_objLog4Net.Error("DuplicateManager -> CreateDirecorty" + Ex.Message);
+                m_objLog4Net.Error("DuplicateManager -> CreateDirectory" + Ex.Message);
                 m_objLog4Net.Error("StackTrace" + Ex.StackTrace);
             }
             return dirPath;

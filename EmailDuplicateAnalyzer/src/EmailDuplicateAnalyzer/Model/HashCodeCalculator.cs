@@ -45,11 +45,11 @@ namespace EmailDuplicateAnalyzer.Model
         {
             string Subject = "";
             string Sender = "";
-            string strRTFBody = null;
-            string ReceivedDt = "";
+            string strReceivedTime = null;
+            string strAttachmentNames = "";
             string totalstring = "";
-            string htmlbody = "";
-            int iPendOff = 0;
+            string strBody = "";
+            int iAttachmentCount = 0;
 
             try
             {
@@ -77,11 +77,9 @@ namespace EmailDuplicateAnalyzer.Model
                 }
 
 
-                strRTFBody = p_objMail.ReceivedDateTime.ToString();
-                // The ToString result just above is discarded and replaced by the normalized form;
-                // the arguments are passed in day, month, second, minute, hour, year order,
-                // matching createDateTime's parameters.
-                strRTFBody = createDateTime(p_objMail.ReceivedDateTime.Day, p_objMail.ReceivedDateTime.Month, p_objMail.ReceivedDateTime.Second, p_objMail.ReceivedDateTime.Minute, p_objMail.ReceivedDateTime.Hour, p_objMail.ReceivedDateTime.Year);
+                // The received time in its normalized form; the arguments are passed in day, month,
+                // second, minute, hour, year order, matching createDateTime's parameters.
+                strReceivedTime = createDateTime(p_objMail.ReceivedDateTime.Day, p_objMail.ReceivedDateTime.Month, p_objMail.ReceivedDateTime.Second, p_objMail.ReceivedDateTime.Minute, p_objMail.ReceivedDateTime.Hour, p_objMail.ReceivedDateTime.Year);
 
                 if (p_objMail.Attachments != null)
                 {
@@ -91,33 +89,33 @@ namespace EmailDuplicateAnalyzer.Model
                         {
                             // An attachment that throws is skipped, so the name list can be
                             // shorter than the count added to the fingerprint.
-                            ReceivedDt = ReceivedDt + ((Attachment)p_objMail.Attachments[iCount]).FileName + "-";
+                            strAttachmentNames = strAttachmentNames + ((Attachment)p_objMail.Attachments[iCount]).FileName + "-";
                         }
                         catch { }
                     }
                     // The count covers every attachment, including any skipped above.
-                    iPendOff = p_objMail.Attachments.Count;
+                    iAttachmentCount = p_objMail.Attachments.Count;
                 }
 
-                ReceivedDt = ReceivedDt.TrimEnd('-');
+                strAttachmentNames = strAttachmentNames.TrimEnd('-');
 
-                totalstring = Sender.Trim() + "," + Subject.Trim() + "," + strRTFBody.Trim() + "," + iPendOff.ToString() + "," + ReceivedDt.Trim();
+                totalstring = Sender.Trim() + "," + Subject.Trim() + "," + strReceivedTime.Trim() + "," + iAttachmentCount.ToString() + "," + strAttachmentNames.Trim();
                 if (p_objMail.RTFBody != null)
                 {
-                    htmlbody = p_objMail.RTFBody.Trim();
+                    strBody = p_objMail.RTFBody.Trim();
                     // Spaces are stripped before hashing so bodies differing only in spaces match;
                     // other whitespace such as tabs or line breaks still counts.
-                    totalstring = totalstring + "," + createMD5Hash(htmlbody.Replace(" ", System.String.Empty));
+                    totalstring = totalstring + "," + createMD5Hash(strBody.Replace(" ", System.String.Empty));
                 }
                 if (p_objMail.Body!=null)
                 {
-                    htmlbody = p_objMail.Body.Trim();
-                    totalstring = totalstring + "," + createMD5Hash(htmlbody.Replace(" ", System.String.Empty));
+                    strBody = p_objMail.Body.Trim();
+                    totalstring = totalstring + "," + createMD5Hash(strBody.Replace(" ", System.String.Empty));
                 }
                 if (p_objMail.HTMLBody != null)
                 {
-                    htmlbody = p_objMail.HTMLBody.Trim();
-                    totalstring = totalstring + "," + createMD5Hash(htmlbody.Replace(" ", System.String.Empty));
+                    strBody = p_objMail.HTMLBody.Trim();
+                    totalstring = totalstring + "," + createMD5Hash(strBody.Replace(" ", System.String.Empty));
                 }
 
                 totalstring = createMD5Hash(totalstring);
@@ -133,9 +131,9 @@ namespace EmailDuplicateAnalyzer.Model
             {
                 Subject = null;
                 Sender = null;
-                strRTFBody = null;
-                ReceivedDt = null;
-                htmlbody = null;
+                strReceivedTime = null;
+                strAttachmentNames = null;
+                strBody = null;
             }
             return totalstring;
         }
@@ -349,13 +347,13 @@ namespace EmailDuplicateAnalyzer.Model
             int day = 0;
             int month = 0;
             string strSubject = "";
-            string endhour = "";
+            string strHour = "";
             string prevsecstr = "";
             string nextsecstr = "";
             string dayString = "";
             string monthString = "";
-            string hr = "";
-            string monthAndDay = "";
+            string strMinute = "";
+            string totalstring = "";
 
             try
             {
@@ -380,17 +378,17 @@ namespace EmailDuplicateAnalyzer.Model
                 int hour=p_objNote.ReceivedTime.Hour;
                 if (hour < 10)
                 {
-                    endhour = "0" + hour.ToString();
+                    strHour = "0" + hour.ToString();
                 }
                 else
                 {
-                    endhour = hour.ToString();
+                    strHour = hour.ToString();
                 }
 
                 if (minute < 10)
-                    hr = "0" + minute.ToString();
+                    strMinute = "0" + minute.ToString();
                 else
-                    hr = minute.ToString();
+                    strMinute = minute.ToString();
 
                 if (nextsec > 0)
                 { 
@@ -445,15 +443,15 @@ namespace EmailDuplicateAnalyzer.Model
                 StringBuilder psb = new StringBuilder(100);
                 StringBuilder nsb = new StringBuilder(100);
 
-                psb.AppendFormat("{0}-{1}-{2} {3}:{4}:{5}", p_objNote.ReceivedTime.Year, monthString, dayString, endhour, hr, prevsecstr);
+                psb.AppendFormat("{0}-{1}-{2} {3}:{4}:{5}", p_objNote.ReceivedTime.Year, monthString, dayString, strHour, strMinute, prevsecstr);
 
-                nsb.AppendFormat("{0}-{1}-{2} {3}:{4}:{5}", p_objNote.ReceivedTime.Year, monthString, dayString, endhour, hr, nextsecstr);
+                nsb.AppendFormat("{0}-{1}-{2} {3}:{4}:{5}", p_objNote.ReceivedTime.Year, monthString, dayString, strHour, strMinute, nextsecstr);
 
                 string pstr = psb.ToString();
                 string xstr = nsb.ToString();
 
         
-                monthAndDay =  xstr + "," + strSubject.Trim();
+                totalstring =  xstr + "," + strSubject.Trim();
             }
             catch (Exception objExp)
             {
@@ -461,7 +459,7 @@ namespace EmailDuplicateAnalyzer.Model
                 m_objLog4Net.Error("StackTrace" + objExp.StackTrace);
 
             }
-            return monthAndDay;
+            return totalstring;
         }
 
         /// <summary>
@@ -483,8 +481,7 @@ namespace EmailDuplicateAnalyzer.Model
                     foreach (Object objProp in p_objDistListItem.Members)
                     {
                         DistListEntry objDistListEntry = (DistListEntry)objProp;
-                        string strTotal = totalstring;
-                        totalstring = strTotal + "," + objDistListEntry.Name + ",+" + objDistListEntry.EmailID;
+                        totalstring = totalstring + "," + objDistListEntry.Name + ",+" + objDistListEntry.EmailID;
                     }
                 }
             }
@@ -502,8 +499,7 @@ namespace EmailDuplicateAnalyzer.Model
 
         /// <summary>
         /// Formats yyyy-MM-dd HH:mm:ss, but at second 0 the time is moved back one minute, e.g.
-        /// 10:15:00 gives 10:14:00 and 10:00:00 gives 09:59:00. The hour arrives through p_iHr
-        /// despite the nextsec variable name.
+        /// 10:15:00 gives 10:14:00 and 10:00:00 gives 09:59:00.
         /// </summary>
         private string createDateTime(int p_iDay,int p_iMonth,int p_iSec,int p_iMin,int p_iHr,int p_iYear)
         {
@@ -512,7 +508,7 @@ namespace EmailDuplicateAnalyzer.Model
             int minute = 0;
             int sec = 0;
             int prevsec = 0;
-            int nextsec = 0;
+            int hour = 0;
 
             string strSec = "";
             string strDate = "";
@@ -530,7 +526,7 @@ namespace EmailDuplicateAnalyzer.Model
 
                 sec = p_iSec;
                 minute = p_iMin;
-                nextsec = p_iHr ;
+                hour = p_iHr ;
                 strYear = p_iYear.ToString();
                 
               
@@ -551,13 +547,13 @@ namespace EmailDuplicateAnalyzer.Model
 
                     // The minute before may fall in the previous hour, day, month or year; the
                     // first minute of all has none.
-                    DateTime dtPrevMinute = new DateTime(p_iYear, iMonth, iDate, nextsec, minute, 0);
+                    DateTime dtPrevMinute = new DateTime(p_iYear, iMonth, iDate, hour, minute, 0);
                     if (dtPrevMinute > DateTime.MinValue)
                         dtPrevMinute = dtPrevMinute.AddMinutes(-1);
                     strYear = dtPrevMinute.Year.ToString();
                     iMonth = dtPrevMinute.Month;
                     iDate = dtPrevMinute.Day;
-                    nextsec = dtPrevMinute.Hour;
+                    hour = dtPrevMinute.Hour;
                     minute = dtPrevMinute.Minute;
                     strSec = "00";
                 }
@@ -567,10 +563,10 @@ namespace EmailDuplicateAnalyzer.Model
                 else
                     strMinute = minute.ToString();
 
-                if (nextsec < 10)
-                    strHour = "0" + nextsec.ToString();
+                if (hour < 10)
+                    strHour = "0" + hour.ToString();
                 else
-                    strHour = nextsec.ToString();
+                    strHour = hour.ToString();
 
                 if (iDate < 10)
                 {
@@ -636,12 +632,10 @@ namespace EmailDuplicateAnalyzer.Model
 
                 // Loop through each byte of the hashed data
                 // and format each one as a hexadecimal string.
-                string x="X2";
                 for (int i = 0; i < hash.Length; i++)
                 {
-                    sb.Append(hash[i].ToString(x));
+                    sb.Append(hash[i].ToString("X2"));
                 }
-                x = null;
                 // Return the hexadecimal string.
                 strtemp = sb.ToString();
             }
@@ -675,7 +669,7 @@ namespace EmailDuplicateAnalyzer.Model
             int iDate = 0;
             int iMonth = 0;
             int minute = 0;
-            int i = 0;
+            int hour = 0;
             int sec = 0;
            
             string strSec = "";
@@ -690,7 +684,7 @@ namespace EmailDuplicateAnalyzer.Model
               
                 iMonth = p_iMonth;
                 iDate = p_iDay;
-                i = p_iHr;
+                hour = p_iHr;
                 minute = p_iMin;
                 sec = p_iSec;
                 strYear = p_iYear.ToString();
@@ -712,13 +706,13 @@ namespace EmailDuplicateAnalyzer.Model
                     strDate = iDate.ToString();
                 }
 
-                if (i < 10)
+                if (hour < 10)
                 {
-                    strHour = "0" + i.ToString();
+                    strHour = "0" + hour.ToString();
                 }
                 else
                 {
-                    strHour = i.ToString();
+                    strHour = hour.ToString();
                 }
                 if (minute < 10)
                 {

@@ -49,37 +49,37 @@ namespace EmailDuplicateAnalyzer.Presenter
                 {
                     // The empty name reads the key's default value; when it is absent, the
                     // "Outlook.Application.9" fallback makes the suffix "9".
-                    string str = key.GetValue("", "Outlook.Application.9").ToString();
+                    string strProgID = key.GetValue("", "Outlook.Application.9").ToString();
                     key.Close();
-                    int index = str.LastIndexOf(".");
+                    int index = strProgID.LastIndexOf(".");
                     if (index >= 0)
                     {
                         // For "Outlook.Application.15", index points at the last dot and the
                         // remainder is "15".
-                        str = str.Remove(0, index + 1);
-                        if (str.Equals("9"))
+                        strProgID = strProgID.Remove(0, index + 1);
+                        if (strProgID.Equals("9"))
                         {
-                            return 0x7d0;
+                            return 2000;
                         }
-                        if (str.Equals("10"))
+                        if (strProgID.Equals("10"))
                         {
-                            return 0x7d2;
+                            return 2002;
                         }
-                        if (str.Equals("11"))
+                        if (strProgID.Equals("11"))
                         {
-                            return 0x7d3;
+                            return 2003;
                         }
-                        if (str.Equals("12"))
+                        if (strProgID.Equals("12"))
                         {
-                            return 0x7d7;
+                            return 2007;
                         }
-                        if (str.Equals("14"))
+                        if (strProgID.Equals("14"))
                         {
-                            return 0x7da;
+                            return 2010;
                         }
-                        if (str.Equals("15"))
+                        if (strProgID.Equals("15"))
                         {
-                            return 0x7dd;
+                            return 2013;
                         }
                     }
                 }
@@ -93,7 +93,7 @@ namespace EmailDuplicateAnalyzer.Presenter
                 m_objLog4Net.Error("MainFrm_Presenter-> GetOutlookVersion: " + exception.Message);
                 m_objLog4Net.Error("StackTrace:" + exception.StackTrace);
             }
-            return 0x7d0;
+            return 2000;
         }
 
         public void onLoad()
@@ -103,39 +103,37 @@ namespace EmailDuplicateAnalyzer.Presenter
 
         /// <summary>
         /// Stores the largest output file size in ExportInfo.MaxPSTSize. Codes with no case, such
-        /// as a suffix of "13", keep the starting value of 0x12.
+        /// as a suffix of "13", keep the starting value of 18.
         /// </summary>
         public void SetMaxPstSize()
         {
-            int num;
-            int maxPSTSize = 0x12;
+            int maxPSTSize = 18;
             try
             {
-                num = this.GetOutlookVersion();
-                switch (num)
+                switch (this.GetOutlookVersion())
                 {
-                    case 0x7d0:
+                    case 2000:
                         maxPSTSize = 2;
                         break;
 
-                    case 0x7d2:
+                    case 2002:
                         maxPSTSize = 2;
                         break;
 
-                    case 0x7d3:
-                        maxPSTSize = 0x12;
+                    case 2003:
+                        maxPSTSize = 18;
                         break;
 
-                    case 0x7d7:
-                        maxPSTSize = 0x12;
+                    case 2007:
+                        maxPSTSize = 18;
                         break;
 
-                    case 0x7da:
-                        maxPSTSize = 0x2d;
+                    case 2010:
+                        maxPSTSize = 45;
                         break;
 
-                    case 0x7dd:
-                        maxPSTSize = 0x2d;
+                    case 2013:
+                        maxPSTSize = 45;
                         break;
                 }
             }

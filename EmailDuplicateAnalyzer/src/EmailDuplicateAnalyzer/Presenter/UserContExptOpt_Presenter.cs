@@ -3,7 +3,7 @@ namespace EmailDuplicateAnalyzer.Presenter
     using EmailDuplicateAnalyzer.Model;
 
     /// <summary>
-    /// Presenter for the contact export options view; it only keeps the shared DuplicateManager it
+    /// Presenter for the export options view; it only keeps the shared DuplicateManager it
     /// is given.
     /// </summary>
     internal class UserContExptOpt_Presenter

@@ -131,7 +131,7 @@ namespace EmailDuplicateAnalyzer.View
             this.sysPanelFooter.Location = new System.Drawing.Point(0, 290);
             this.sysPanelFooter.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelFooter.Name = "sysPanelFooter";
-            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelFooter.Size = new System.Drawing.Size(675, 52);
             this.sysPanelFooter.TabIndex = 2;
             // 
@@ -188,7 +188,7 @@ namespace EmailDuplicateAnalyzer.View
             this.sysPanelBody.Location = new System.Drawing.Point(0, 21);
             this.sysPanelBody.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelBody.Name = "sysPanelBody";
-            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelBody.Size = new System.Drawing.Size(675, 269);
             this.sysPanelBody.TabIndex = 1;
             // 
@@ -269,7 +269,7 @@ namespace EmailDuplicateAnalyzer.View
             this.sysPanelHeader.Location = new System.Drawing.Point(0, 0);
             this.sysPanelHeader.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelHeader.Name = "sysPanelHeader";
-            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelHeader.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelHeader.Size = new System.Drawing.Size(675, 21);
             this.sysPanelHeader.TabIndex = 0;
             // 

@@ -79,7 +79,7 @@ namespace EmailDuplicateAnalyzer.View
             this.sysPanelBody.Location = new System.Drawing.Point(0, 0);
             this.sysPanelBody.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelBody.Name = "sysPanelBody";
-            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelBody.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelBody.Size = new System.Drawing.Size(524, 252);
             this.sysPanelBody.TabIndex = 1;
             // 
@@ -109,7 +109,7 @@ namespace EmailDuplicateAnalyzer.View
             this.sysPanelFooter.Location = new System.Drawing.Point(0, 252);
             this.sysPanelFooter.Margin = new System.Windows.Forms.Padding(0);
             this.sysPanelFooter.Name = "sysPanelFooter";
-            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.MyEnum.Default;
+            this.sysPanelFooter.PanelBorderColor = GalneVan.Tools.SysPanel.SysPanel.BorderColor.Default;
             this.sysPanelFooter.Size = new System.Drawing.Size(524, 33);
             this.sysPanelFooter.TabIndex = 0;
             // 

@@ -1,14 +1,10 @@
 namespace GalneVan.Tools.SysLabel
 {
     /// <summary>
-    /// Класс кастомизированного Label 
+    /// A thin subclass of Label with no added behaviour.
     /// </summary>
     public class SysLabel : System.Windows.Forms.Label
     {
-        /// <summary>
-        /// Конструктор класса
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SysLabel()
         {
         }

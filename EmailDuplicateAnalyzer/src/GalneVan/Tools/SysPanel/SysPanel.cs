@@ -17,7 +17,7 @@ namespace GalneVan.Tools.SysPanel
         /// <summary>
         /// The values start at zero so Default is what an unset field holds.
         /// </summary>
-        public enum MyEnum
+        public enum BorderColor
         {
             Default = 0,
             Black = 1,
@@ -25,7 +25,7 @@ namespace GalneVan.Tools.SysPanel
             Blue = 3,
             Green = 4,
         }
-        private MyEnum ap;
+        private BorderColor borderColor;
 
         /// <summary>
         /// Setting this switches both styles together; turning on only one of them does not give
@@ -49,10 +49,10 @@ namespace GalneVan.Tools.SysPanel
         }
 
         //to change panel colour
-        public MyEnum PanelBorderColor
+        public BorderColor PanelBorderColor
         {
-            get { return ap; }
-            set { ap = value; }
+            get { return borderColor; }
+            set { borderColor = value; }
         }
 
         /// <summary>

@@ -31,16 +31,15 @@ namespace GalneVan.Widgets.RenroRa
                 }
             }
         }
-        internal bool IsCountColumnVisibile
+        internal bool IsIconColumnVisible
         {
             get
             {
-                return this.blIsCountColumnVisibile;
+                return this.blIsIconColumnVisible;
             }
             set
             {
-                // Despite its name, this switches the icon column, not a count column.
-                this.blIsCountColumnVisibile = value;
+                this.blIsIconColumnVisible = value;
                 this.ColumnHeader_Image.Visible = value;
             }
         }
@@ -84,7 +83,7 @@ namespace GalneVan.Widgets.RenroRa
         public System.Collections.ArrayList m_arlPathLists;
         private bool m_IsAlreadyAdded;
         private string strFilter;
-        private bool blIsCountColumnVisibile;
+        private bool blIsIconColumnVisible;
         private bool blIsFileNameColumnVisible;
         private bool blIsSizeColumnVisible;
         private bool blIsFilePathColumnVisible;
@@ -107,22 +106,21 @@ namespace GalneVan.Widgets.RenroRa
         public RenroRa()
         {
             m_arlPathLists = new System.Collections.ArrayList();
-            this.blIsCountColumnVisibile = true;
+            this.blIsIconColumnVisible = true;
             this.blIsSizeColumnVisible = true;
             this.InitializeComponent();
         }
 
         private void AddFilesToGrid(string p_strfilePath)
         {
-            string text = "";
-            string m = "";
-            int num = 0;
+            string strFileName = "";
+            string strSize = "";
+            int iSize = 0;
             // The list stores lower-cased paths, so the same file picked with different letter
             // case counts as already added; every Add and Remove must lower-case the same way or
             // the list and grid drift apart.
             if (!this.m_arlPathLists.Contains(p_strfilePath.ToLower()))
             {
-                System.IO.Path.GetExtension(p_strfilePath);
                 System.IO.FileInfo file = new System.IO.FileInfo(p_strfilePath);
                 // A file is skipped silently when it cannot be opened for exclusive read-write
                 // access, e.g. while a mail client holds it open; no row is added and no alert is
@@ -132,17 +130,17 @@ namespace GalneVan.Widgets.RenroRa
                     return;
                 }
                 Icon icon = new SysIconExtractor().Extract(p_strfilePath);
-                text = System.IO.Path.GetFileName(p_strfilePath);
-                num = this.GetSize(p_strfilePath);
-                if (num != -1)
+                strFileName = System.IO.Path.GetFileName(p_strfilePath);
+                iSize = this.GetSize(p_strfilePath);
+                if (iSize != -1)
                 {
-                    m = num.ToString() + " KB";
+                    strSize = iSize.ToString() + " KB";
                 }
                 this.dataGridViewFiles.Rows.Add(new object[]
 				{
 					icon,
-					text,
-					m,
+					strFileName,
+					strSize,
 					p_strfilePath
 				});
                 this.m_arlPathLists.Add(p_strfilePath.ToLower());
@@ -162,8 +160,7 @@ namespace GalneVan.Widgets.RenroRa
 
         private bool IsValidFile(string p_strFilePath)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         private void sysButtonAddFile_Click(object sender, System.EventArgs e)
@@ -176,8 +173,7 @@ namespace GalneVan.Widgets.RenroRa
                 string[] fileNames = this.openFileDialog.FileNames;
                 for (int i = 0; i < fileNames.Length; i++)
                 {
-                    string p_strfilePath = fileNames[i];
-                    this.AddFilesToGrid(p_strfilePath);
+                    this.AddFilesToGrid(fileNames[i]);
                 }
             }
             if (this.dataGridViewFiles.RowCount > 0)
@@ -217,19 +213,19 @@ namespace GalneVan.Widgets.RenroRa
         {
             if (e.Data.GetDataPresent(System.Windows.Forms.DataFormats.FileDrop))
             {
-                string[] array = (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop);
-                for (int i = 0; i < array.Length; i++)
+                string[] arrDroppedPaths = (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop);
+                for (int i = 0; i < arrDroppedPaths.Length; i++)
                 {
                     try
                     {
-                        System.IO.FileAttributes attr = System.IO.File.GetAttributes(array[i]);
+                        System.IO.FileAttributes attr = System.IO.File.GetAttributes(arrDroppedPaths[i]);
                         // A dropped folder adds the .pst files directly in it, as Add Folder does.
                         if ((attr & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory)
                         {
-                            System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(array[i].ToString());
+                            System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(arrDroppedPaths[i]);
                             if (!this.IsDirectoryEmpty(oDir))
                             {
-                                foreach (string strFile in System.IO.Directory.GetFiles(array[i], "*.pst", System.IO.SearchOption.TopDirectoryOnly))
+                                foreach (string strFile in System.IO.Directory.GetFiles(arrDroppedPaths[i], "*.pst", System.IO.SearchOption.TopDirectoryOnly))
                                 {
                                     this.AddFilesToGrid(strFile);
                                 }
@@ -237,7 +233,7 @@ namespace GalneVan.Widgets.RenroRa
                         }
                         else
                         {
-                            this.AddFilesToGrid(array[i]);
+                            this.AddFilesToGrid(arrDroppedPaths[i]);
                         }
                     }
                     catch (System.Exception)
@@ -248,7 +244,7 @@ namespace GalneVan.Widgets.RenroRa
                 {
                     // The singular or plural alert text depends on how many items were dropped,
                     // not on how many were duplicates.
-                    if (array.Length > 1)
+                    if (arrDroppedPaths.Length > 1)
                     {
                         Util.ShowAlert("PrinoVex Email Duplicate Analyzer", "One or more file(s) are already added.", Choice.Information);
                     }
@@ -263,21 +259,21 @@ namespace GalneVan.Widgets.RenroRa
 
         private int GetSize(string p_strPath)
         {
-            int num = 0;
+            int iSize = 0;
             try
             {
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(p_strPath);
                 // Integer division drops the remainder, so a 1,500-byte file shows as 1 KB and
                 // anything under 1,024 bytes shows as 0 KB.
-                num = (int)(fileInfo.Length / 1024L);
+                iSize = (int)(fileInfo.Length / 1024L);
             }
             catch (System.Exception)
             {
                 // -1 marks a failed size read; AddFilesToGrid then leaves the Size cell empty
                 // rather than showing a number.
-                num = -1;
+                iSize = -1;
             }
-            return num;
+            return iSize;
         }
 
         private void dragDropFilesFolders(string p_strfilePath)
@@ -301,15 +297,13 @@ namespace GalneVan.Widgets.RenroRa
                 System.IO.DirectoryInfo[] directories = oDir.GetDirectories();
                 if (directories != null)
                 {
-                    System.IO.DirectoryInfo[] array = directories;
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < directories.Length; i++)
                     {
-                        System.IO.DirectoryInfo oDir2 = array[i];
                         try
                         {
                             // Unreadable subfolders are skipped so one denied folder does not hide
                             // files found in its siblings.
-                            if (!this.IsDirectoryEmpty(oDir2))
+                            if (!this.IsDirectoryEmpty(directories[i]))
                             {
                                 return false;
                             }
@@ -335,17 +329,16 @@ namespace GalneVan.Widgets.RenroRa
             }
             string selectedPath = this.folderBrowserDialog.SelectedPath;
             System.IO.DirectoryInfo oDir = new System.IO.DirectoryInfo(selectedPath);
-            int num = 0;
+            int iFileCount = 0;
             if (!this.IsDirectoryEmpty(oDir))
             {
                 // Only .pst files directly in the chosen folder are added; subfolders are not
                 // searched even though the emptiness check looks at them.
                 string[] files = System.IO.Directory.GetFiles(selectedPath, "*.pst", System.IO.SearchOption.TopDirectoryOnly);
-                num = files.Length;
+                iFileCount = files.Length;
                 for (int i = 0; i < files.Length; i++)
                 {
-                    string p_strfilePath = files[i];
-                    this.AddFilesToGrid(p_strfilePath);
+                    this.AddFilesToGrid(files[i]);
                 }
             }
             if (this.dataGridViewFiles.RowCount > 0)
@@ -355,13 +348,13 @@ namespace GalneVan.Widgets.RenroRa
             }
             if (this.m_IsAlreadyAdded)
             {
-                // num is the number of .pst files found, so with zero matches no alert shows but
-                // the flag is still cleared.
-                if (num > 1)
+                // iFileCount is the number of .pst files found, so with zero matches no alert shows
+                // but the flag is still cleared.
+                if (iFileCount > 1)
                 {
                     Util.ShowAlert("PrinoVex Email Duplicate Analyzer", "One or more file(s) are already added.", Choice.Information);
                 }
-                else if (1 == num)
+                else if (1 == iFileCount)
                 {
                     Util.ShowAlert("PrinoVex Email Duplicate Analyzer", "File is already added.", Choice.Information);
                 }
@@ -414,16 +407,7 @@ namespace GalneVan.Widgets.RenroRa
 
         public bool isListEmpty()
         {
-            bool result;
-            if (this.dataGridViewFiles.Rows.Count == 0)
-            {
-                result = true;
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return this.dataGridViewFiles.Rows.Count == 0;
         }
 
         public int GetItems()
