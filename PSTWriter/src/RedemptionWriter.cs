@@ -86,8 +86,7 @@ namespace PSTWriter
 								// Embedded attachments are handed to the mapper with the list item
 								// boxed as an object; the attachment it creates is released here
 								// because this loop keeps no reference to it.
-								RDODistListItem old = objRDODistListItem;	
-                                object newRDOMailItem = old;
+                                object newRDOMailItem = objRDODistListItem;
                                 RDOAttachment newRDOAttachment = null;
 								MapToRDOEmbeddedAttachmentObject("torteza.sysmessagingitems.distlistitem", ref newRDOMailItem, ref newRDOAttachment, Attachment);
 								if (newRDOAttachment != null)
@@ -299,7 +298,7 @@ namespace PSTWriter
 				
 			    // Writes the source Flags as an integer MAPI property by its tag, without any
 			    // range check.
-			    objRDODistListItem.set_Fields(0x0E070003,((long)objDistListItem.Flags));
+			    objRDODistListItem.set_Fields(0x0E070003, objDistListItem.Flags);
 				// The named-property write has its own try block, so a failure here is logged and
 				// the attachments and final save still run.
 				try
@@ -418,18 +417,17 @@ namespace PSTWriter
 									        objRDODistListItem.Attachments.Add(strFilePath, rdoAttachmentType.olByValue, i, Attachment.FileName);										
 									    #endregion Save File Attachement
 								    }
-									#region Map Outlook native Attachments to RedemptiOn
+									#region Map Outlook native Attachments to Redemption
 									else
 									{
 										// The mapper may assign oRedAttach through its ref
 										// argument, so the finally block releases whatever
 										// attachment it returns.
-										RDODistListItem old = objRDODistListItem;
-                                        object newRDOMailItem = old;
+                                        object newRDOMailItem = objRDODistListItem;
 										MapToRDOEmbeddedAttachmentObject("torteza.sysmessagingitems.distlistitem", ref newRDOMailItem, ref oRedAttach, Attachment);
 										newRDOMailItem = null;
 									}	
-									#endregion Map Outlook native Attachments to RedemptiOn
+									#endregion Map Outlook native Attachments to Redemption
 								}
 
 								#endregion Save File or Embeded Attachments
