@@ -32,12 +32,9 @@ namespace TORTEZA.SysMessagingItems
 
 		public string GetUniqueID()
 		{
-			string strUniqueID = string.Empty;
 			// The journal id is appended after the folder key with an underscore, the form
 			// GetJournalIDObject splits apart.
-			strUniqueID = this.m_objFolderID.GetUniqueFolderID() + "_" + this.strJournalID ; 
-
-			return strUniqueID ;
+			return this.m_objFolderID.GetUniqueFolderID() + "_" + this.strJournalID;
 		}
 		public static JournalID GetJournalIDObject( string p_strUniqueID )
 		{
