@@ -58,7 +58,7 @@ namespace EmailDuplicateAnalyzer
         #region Constructor
         /// <summary>
         /// The presenter is built around the same DTO instance this view keeps, so files written
-        /// into m_DtoObj by addItemToDGV are the ones the presenter sees.
+        /// into m_DtoObj by addItemsToDTO are the ones the presenter sees.
         /// </summary>
         public UserControlSelFile_View(ViewDTO p_dtoObj, DuplicateManager p_managerObj)
         {
@@ -128,7 +128,7 @@ namespace EmailDuplicateAnalyzer
             try
             {
                 // The presenter calls back into this view to copy the grid rows into the DTO.
-                objPresenter.addFileToDTO += new UserControlSelFile_Presenter.onAddFileToDTO(addItemToDGV);
+                objPresenter.addFileToDTO += new UserControlSelFile_Presenter.onAddFileToDTO(addItemsToDTO);
             }
             catch (Exception ex)
             {
@@ -139,9 +139,9 @@ namespace EmailDuplicateAnalyzer
         #endregion
         #region Additems
         /// <summary>
-        /// Function To Add items to the DGV
+        /// Copies the selected files from the grid into the DTO
         /// </summary>
-        private void addItemToDGV()
+        private void addItemsToDTO()
         {
             // Appends every grid row on each call without clearing FileArray first. A row that
             // throws is logged and skipped, and the loop carries on with the next row.
@@ -155,7 +155,7 @@ namespace EmailDuplicateAnalyzer
                 }
                 catch (Exception ex)
                 {
-                    m_objLog4Net.Error("UserControlSelFile_View -> addItemToDGV" + ex.Message);
+                    m_objLog4Net.Error("UserControlSelFile_View -> addItemsToDTO" + ex.Message);
                     m_objLog4Net.Error("StackTrace" + ex.StackTrace);
                 }
             }

@@ -128,7 +128,7 @@ namespace EmailDuplicateAnalyzer.Presenter
                 m_managerObj.updateStatus += new DuplicateManager.onUpdateStatus(updateFileStatus);
                 m_managerObj.updateProgress += new DuplicateManager.onUpdateProgress(updateProg);
                 m_managerObj.changeButtonText += new DuplicateManager.onChangeButtonText(m_managerObj_changeButtonText);
-                m_managerObj.scanComplete += new DuplicateManager.onScanComplete(completeProggess);
+                m_managerObj.scanComplete += new DuplicateManager.onScanComplete(m_managerObj_scanComplete);
                 // The export handlers are wired only if the flag is already set when the presenter
                 // is built. Setting it later does not connect them for this instance.
                 if (MessageClass.IsAnalyseAndExptSelected)
@@ -337,7 +337,7 @@ namespace EmailDuplicateAnalyzer.Presenter
         /// Two flags are forwarded in the order the manager sends them, first status and then
         /// export.
         /// </summary>
-        void completeProggess(bool f_bStatus,bool f_bExport)
+        void m_managerObj_scanComplete(bool f_bStatus,bool f_bExport)
         {
             try
             {
@@ -348,7 +348,7 @@ namespace EmailDuplicateAnalyzer.Presenter
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("UserContStatus_Presenter -> completeProggess" + ex.Message);
+                m_objLog4Net.Error("UserContStatus_Presenter -> m_managerObj_scanComplete" + ex.Message);
                 m_objLog4Net.Error("StackTrace" + ex.StackTrace);
             }
         }

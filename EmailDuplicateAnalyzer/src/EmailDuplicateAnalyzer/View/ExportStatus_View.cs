@@ -35,7 +35,7 @@ namespace EmailDuplicateAnalyzer.View
 
         public delegate void onUpdateProgress(int value);
         
-        Presenter.ExportStatus_Presenter objPrensenter = null;
+        Presenter.ExportStatus_Presenter objPresenter = null;
 
         ViewDTO m_DtoObj = null;
         
@@ -327,7 +327,7 @@ namespace EmailDuplicateAnalyzer.View
 
                 // The presenter is created after the rows are added, so no progress callback can
                 // arrive for a row that does not exist yet.
-                objPrensenter = new Presenter.ExportStatus_Presenter(f_DupManager);
+                objPresenter = new Presenter.ExportStatus_Presenter(f_DupManager);
 
                 registerPresenterEvent();
             }
@@ -348,36 +348,36 @@ namespace EmailDuplicateAnalyzer.View
         {
             try
             {
-                objPrensenter.updateProgress += new Presenter.ExportStatus_Presenter.onUpdateProgress(updateProgress);
+                objPresenter.updateProgress += new Presenter.ExportStatus_Presenter.onUpdateProgress(updateProgress);
 
-                objPrensenter.updateMail += new Presenter.ExportStatus_Presenter.onUpdateMail(updateMailCount);
+                objPresenter.updateMail += new Presenter.ExportStatus_Presenter.onUpdateMail(updateMailCount);
                 
-                objPrensenter.updateContact += new Presenter.ExportStatus_Presenter.onUpdateContact(updateContactCount);
+                objPresenter.updateContact += new Presenter.ExportStatus_Presenter.onUpdateContact(updateContactCount);
 
-                objPrensenter.updateCalender += new Presenter.ExportStatus_Presenter.onUpdateCalender(updateCalenderCount);
+                objPresenter.updateCalender += new Presenter.ExportStatus_Presenter.onUpdateCalender(updateCalenderCount);
 
-                objPrensenter.updateJournal += new Presenter.ExportStatus_Presenter.onUpdateJournal(updateJournalCount);
+                objPresenter.updateJournal += new Presenter.ExportStatus_Presenter.onUpdateJournal(updateJournalCount);
 
-                objPrensenter.updateTask += new Presenter.ExportStatus_Presenter.onUpdateTask(updateTaskCount);
+                objPresenter.updateTask += new Presenter.ExportStatus_Presenter.onUpdateTask(updateTaskCount);
 
-                objPrensenter.updateNote += new Presenter.ExportStatus_Presenter.onUpdateNote(updateNoteCount);
+                objPresenter.updateNote += new Presenter.ExportStatus_Presenter.onUpdateNote(updateNoteCount);
 
-                objPrensenter.updateStatus += new Presenter.ExportStatus_Presenter.onUpdateStatus(updateFileStatus);
+                objPresenter.updateStatus += new Presenter.ExportStatus_Presenter.onUpdateStatus(updateFileStatus);
 
-                objPrensenter.exportComplete += new Presenter.ExportStatus_Presenter.onExportComplete(objPrensenter_exportComplete);
+                objPresenter.exportComplete += new Presenter.ExportStatus_Presenter.onExportComplete(objPresenter_exportComplete);
 
                 // The reset event only matters when a consolidated file is built, because it
                 // restarts the bar for that second pass.
                 if (ExportInfo.IsMakeConsolidated)
                 {
-                    objPrensenter.ResetExportProg += new Presenter.ExportStatus_Presenter.OnResetExportProg(objPrensenter_ResetExportProg);
+                    objPresenter.ResetExportProg += new Presenter.ExportStatus_Presenter.OnResetExportProg(objPresenter_ResetExportProg);
                 }
 
                 // Duplicate counts are only wired up when the duplicate column exists; otherwise
                 // cell 3 would be Status.
                 if (ExportInfo.IsMakeDuplicate)
                 {
-                    objPrensenter.updateDupCount += new Presenter.ExportStatus_Presenter.onUpdateDupCount(updateDuplicateCount);
+                    objPresenter.updateDupCount += new Presenter.ExportStatus_Presenter.onUpdateDupCount(updateDuplicateCount);
                 }
             }
             catch (Exception ex)
@@ -388,7 +388,7 @@ namespace EmailDuplicateAnalyzer.View
             }
         }
 
-        private void objPrensenter_ResetExportProg()
+        private void objPresenter_ResetExportProg()
         {
             try
             {
@@ -396,7 +396,7 @@ namespace EmailDuplicateAnalyzer.View
                 // UI thread and the original call returns.
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Presenter.ExportStatus_Presenter.OnResetExportProg(objPrensenter_ResetExportProg));
+                    this.Invoke(new Presenter.ExportStatus_Presenter.OnResetExportProg(objPresenter_ResetExportProg));
                     return;
                 }
 
@@ -410,19 +410,19 @@ namespace EmailDuplicateAnalyzer.View
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("ExportStatus_View -> objPrensenter_ResetExportProg" + ex.Message);
+                m_objLog4Net.Error("ExportStatus_View -> objPresenter_ResetExportProg" + ex.Message);
 
                 m_objLog4Net.Error("StackTrace" + ex.StackTrace);
             }
         }
 
-        private void objPrensenter_exportComplete(string buttonText)
+        private void objPresenter_exportComplete(string buttonText)
         {
             try
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Presenter.ExportStatus_Presenter.onExportComplete(objPrensenter_exportComplete), new object[] { buttonText });
+                    this.Invoke(new Presenter.ExportStatus_Presenter.onExportComplete(objPresenter_exportComplete), new object[] { buttonText });
                     return;
                 }
 
@@ -458,7 +458,7 @@ namespace EmailDuplicateAnalyzer.View
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("ExportStatus_View -> objPrensenter_exportComplete" + ex.Message);
+                m_objLog4Net.Error("ExportStatus_View -> objPresenter_exportComplete" + ex.Message);
 
                 m_objLog4Net.Error("StackTrace" + ex.StackTrace);
             }
@@ -732,7 +732,7 @@ namespace EmailDuplicateAnalyzer.View
             try
             {
                 // The button caption doubles as the export state. It reads "Stop" while running,
-                // and objPrensenter_exportComplete replaces it, turning a click into a close
+                // and objPresenter_exportComplete replaces it, turning a click into a close
                 // request.
                 if (sysButtonStop.Text == "Stop")
                 {
@@ -744,7 +744,7 @@ namespace EmailDuplicateAnalyzer.View
                         // the abort message instead of the success message.
                         m_StopExport = true;
 
-                        objPrensenter.stopExport();
+                        objPresenter.stopExport();
                     }
                 }
                 else
@@ -765,7 +765,7 @@ namespace EmailDuplicateAnalyzer.View
 
                     // The database connection is closed before its directory is deleted, because
                     // files held open by the connection could block the delete.
-                    objPrensenter.CloseDatabaseConnection();
+                    objPresenter.CloseDatabaseConnection();
 
                     if (Directory.Exists(MessageClass.DatabasePath))
                     {
